@@ -35,6 +35,7 @@ namespace ASP
 
     #line 3 "..\..\Views\Page\Index.cshtml"
     using System.Web.Mvc;
+    using System.Web.Mvc.Html;
     
     #line default
     #line hidden

@@ -1,0 +1,55 @@
+-- The agent's database (integra49), the transactional databases (integra_trans, integra_dest) and their demo data.
+-- Loaded with @stubs (address of stubs/server.js) and @agent (address of the agent) set; server in --sql-mode=MSSQL.
+CREATE USER IF NOT EXISTS 'integra'@'127.0.0.1' IDENTIFIED BY 'integra';
+GRANT ALL PRIVILEGES ON *.* TO 'integra'@'127.0.0.1';
+CREATE DATABASE IF NOT EXISTS integra49;
+CREATE DATABASE IF NOT EXISTS integra_trans;
+CREATE DATABASE IF NOT EXISTS integra_dest;
+
+USE integra49;
+
+CREATE TABLE MENU (
+    ID INT AUTO_INCREMENT PRIMARY KEY,
+    PAGE VARCHAR(20) NOT NULL,
+    JUDUL VARCHAR(100) NOT NULL,
+    QUERY VARCHAR(500) NOT NULL,
+    api VARCHAR(500) NOT NULL DEFAULT '',
+    auth VARCHAR(200) NOT NULL DEFAULT '',
+    vendor VARCHAR(50) NOT NULL DEFAULT '',
+    getdata_url VARCHAR(500) NOT NULL DEFAULT '',
+    getdata_url_beforeget VARCHAR(500) NOT NULL DEFAULT '',
+    getsppar VARCHAR(500) NOT NULL DEFAULT '',
+    sso_url VARCHAR(500) NOT NULL DEFAULT '',
+    server_url VARCHAR(500) NOT NULL DEFAULT '',
+    SP_Beforeins VARCHAR(100) NOT NULL DEFAULT '',
+    getdata_url_BI VARCHAR(500) NOT NULL DEFAULT '',
+    SP_Afterins VARCHAR(100) NOT NULL DEFAULT '',
+    nested VARCHAR(1) NOT NULL DEFAULT '',
+    root VARCHAR(50) NOT NULL DEFAULT '',
+    TB VARCHAR(100) NOT NULL DEFAULT '',
+    TBTrans VARCHAR(100) NOT NULL DEFAULT '',
+    Con VARCHAR(50) NOT NULL DEFAULT '',
+    driver VARCHAR(20) NOT NULL DEFAULT '',
+    ConinsApp VARCHAR(100) NOT NULL DEFAULT '',
+    tableinsert_trans VARCHAR(100) NOT NULL DEFAULT '',
+    tableinsert VARCHAR(100) NOT NULL DEFAULT '',
+    postdata_url VARCHAR(500) NOT NULL DEFAULT '',
+    postdata_localurl VARCHAR(500) NOT NULL DEFAULT '',
+    tableinsert_localurl VARCHAR(100) NOT NULL DEFAULT ''
+);
+
+-- history of what was fetched (GetData) and sent (PostData)
+CREATE TABLE LOG_GETDATA (ID INT AUTO_INCREMENT PRIMARY KEY, TGL DATETIME, DATAURL VARCHAR(1000), KET VARCHAR(1000), JUMLAH INT, DATA LONGTEXT);
+CREATE TABLE LOG_POSTDATA (ID INT AUTO_INCREMENT PRIMARY KEY, TGL DATETIME, DATAURL VARCHAR(1000), KET VARCHAR(1000), JUMLAH INT, DATA LONGTEXT);
+
+INSERT INTO MENU (PAGE, JUDUL, QUERY, api, auth, vendor, getdata_url, sso_url, server_url, root, TB, TBTrans, Con, ConinsApp)
+VALUES ('GetData', 'Pegawai dari BKD', 'p=PEGAWAI&del=1', CONCAT(@stubs, '/vendor/pegawai?TAHUN=2024~UNIT=DINKES'), 'basic~vendor~rahasia', 'bkd',
+    CONCAT(@stubs, '/vendor/pegawai?TAHUN=2024'), CONCAT(@stubs, '/sso'), CONCAT(@stubs, '/master'), 'data', 'LOG_GETDATA', 'PEGAWAI', 'ConTrans', 'SIMPEG');
+
+INSERT INTO MENU (PAGE, JUDUL, QUERY, vendor, getdata_url, getsppar, sso_url, server_url, tableinsert_trans, tableinsert, postdata_url, postdata_localurl, tableinsert_localurl)
+VALUES ('PostData', 'Kirim Penerimaan', 'p=PENERIMAAN', 'sipkd', '../CRUD/GetSP?sp=SP_POST_PENERIMAAN,con=ConTrans', '../CRUD/GetSPPar?sp=SP_POST_PENERIMAAN,con=ConTrans',
+    CONCAT(@stubs, '/sso'), CONCAT(@stubs, '/master'), 'PENERIMAAN', 'PENERIMAAN', CONCAT(@stubs, '/master/post'), '../CRUD/C_Web_Trans', 'LOG_POSTDATA');
+
+USE integra_trans;
+
+CREATE TABLE PEGAWAI (NIP VARCHAR(30), NAMA VARCHAR(100), TAHUN VARCHAR(4), UNIT VARCHAR(20), GAJI DECIMAL(18, 2));
