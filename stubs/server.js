@@ -59,12 +59,12 @@ function masterRows(name, query) {
 function vendor(req, res, name, query) {
     const table = data.vendor[name];
     if (!table) {
-        return send(res, 404, { message: 'Tidak ada API ' + name });
+        return send(res, 404, 'Tidak ada API ' + name, 'text/plain');
     }
     if (table.user) {
         const auth = Buffer.from((req.headers.authorization || '').replace(/^Basic /, ''), 'base64').toString();
         if (auth !== table.user + ':' + table.password) {
-            return send(res, 401, { message: 'User atau password salah' });
+            return send(res, 401, 'User atau password salah', 'text/plain');
         }
     }
     const rows = filter(table.rows, query);
@@ -100,7 +100,7 @@ const server = http.createServer((req, res) => {
         const table = data.master[query.tb];
         return send(res, 200, JSON.stringify(table ? table.params : []), 'text/plain');
     }
-    send(res, 404, { message: 'Tidak ada: ' + url.pathname });
+    send(res, 404, 'Tidak ada: ' + url.pathname, 'text/plain');
 });
 
 server.listen(Number(process.env.STUBS_PORT || 9100), '127.0.0.1');

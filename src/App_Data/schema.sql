@@ -50,6 +50,21 @@ INSERT INTO MENU (PAGE, JUDUL, QUERY, vendor, getdata_url, getsppar, sso_url, se
 VALUES ('PostData', 'Kirim Penerimaan', 'p=PENERIMAAN', 'sipkd', '../CRUD/GetSP?sp=SP_POST_PENERIMAAN,con=ConTrans', '../CRUD/GetSPPar?sp=SP_POST_PENERIMAAN,con=ConTrans',
     CONCAT(@stubs, '/sso'), CONCAT(@stubs, '/master'), 'PENERIMAAN', 'PENERIMAAN', CONCAT(@stubs, '/master/post'), '../CRUD/C_Web_Trans', 'LOG_POSTDATA');
 
+INSERT INTO MENU (PAGE, JUDUL, QUERY, api, vendor, getdata_url, sso_url, server_url, TB, TBTrans, Con, driver, ConinsApp)
+VALUES ('GetData', 'SP2D dari Simantra', 'p=SP2D&del=1', CONCAT(@stubs, '/vendor/simantra/sp2d?TAHUN=2023'), 'simantra',
+    CONCAT(@stubs, '/vendor/simantra/sp2d?TAHUN=2023'), CONCAT(@stubs, '/sso'), CONCAT(@stubs, '/master'), 'LOG_GETDATA', 'SP2D', 'ConTrans', 'MySql', 'SIMANTRA');
+
+-- beforeget: SP_TAHUN_AKTIF fills TAHUN, which the page then hides
+INSERT INTO MENU (PAGE, JUDUL, QUERY, api, vendor, getdata_url, getdata_url_beforeget, sso_url, server_url, TB, TBTrans, Con, ConinsApp)
+VALUES ('GetData', 'Pendapatan dari Bapenda', 'p=PENDAPATAN&beforeget=1&del=1', CONCAT(@stubs, '/vendor/pendapatan?TAHUN=2023~KODE_REK=4.1.2'), 'bapenda',
+    CONCAT(@stubs, '/vendor/pendapatan?TAHUN=2023'), '../CRUD/GetSP?sp=SP_TAHUN_AKTIF,con=ConTrans', CONCAT(@stubs, '/sso'), CONCAT(@stubs, '/master'),
+    'LOG_GETDATA', 'PENDAPATAN', 'ConTrans', 'SIPKD');
+
 USE integra_trans;
 
 CREATE TABLE PEGAWAI (NIP VARCHAR(30), NAMA VARCHAR(100), TAHUN VARCHAR(4), UNIT VARCHAR(20), GAJI DECIMAL(18, 2));
+CREATE TABLE SP2D (NO_SP2D VARCHAR(30), TAHUN VARCHAR(4), SKPD VARCHAR(20), NILAI DECIMAL(18, 2));
+CREATE TABLE PENDAPATAN (TAHUN VARCHAR(4), KODE_REK VARCHAR(20), URAIAN VARCHAR(100), NILAI DECIMAL(18, 2));
+CREATE TABLE PENGATURAN (TAHUN_AKTIF VARCHAR(4));
+INSERT INTO PENGATURAN VALUES ('2024');
+CREATE PROCEDURE SP_TAHUN_AKTIF() SELECT TAHUN_AKTIF AS TAHUN FROM PENGATURAN;

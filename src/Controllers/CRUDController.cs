@@ -1,0 +1,257 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Web;
+using System.Web.Mvc;
+using System.Web.Script.Serialization;
+using KendoUI_Project1.Models;
+
+namespace KendoUI_Project1.Controllers
+{
+    ////alamat agen yang dipanggil halaman (../CRUD/...): tulis menjawab "OK" atau pesan error-nya
+    [ValidateInput(false)]
+    public class CRUDController : Controller
+    {
+        private const string SqlServer = "[{0}]";
+        private const string MySql = "`{0}`";
+        private static readonly JavaScriptSerializer Json = new JavaScriptSerializer { MaxJsonLength = int.MaxValue };
+
+        [HttpPost]
+        public ActionResult C_Web_Trans(string data, string TB, string TBTrans, string Con, string field, string dataurl, string ket, string del, string upd, string drop, string key, string afterins)
+        {
+            return Trans(SqlServer, data, TB, TBTrans, Con, field, dataurl, ket, del, upd, drop, key, afterins);
+        }
+
+        [HttpPost]
+        public ActionResult C_Web_TransMySql(string data, string TB, string TBTrans, string Con, string field, string dataurl, string ket, string del, string upd, string drop, string key, string afterins)
+        {
+            return Trans(MySql, data, TB, TBTrans, Con, field, dataurl, ket, del, upd, drop, key, afterins);
+        }
+
+        private ActionResult Trans(string quote, string data, string TB, string TBTrans, string Con, string field, string dataurl, string ket, string del, string upd, string drop, string key, string afterins)
+        {
+            try
+            {
+                var rows = Rows(data);
+                using (var conn = Db.Open(Con))
+                {
+                    if (!string.IsNullOrEmpty(TBTrans))
+                    {
+                        Save(conn, quote, TBTrans, Columns(field, rows), rows, del, upd, drop, key);
+                    }
+                    History(quote, TB, dataurl, ket, rows.Count, data);
+                    AfterIns(conn, afterins);
+                }
+                return Content("OK");
+            }
+            catch (Exception ex)
+            {
+                return Content(ex.Message);
+            }
+        }
+
+        ////induk ke TBTrans, tiap list anak ke tabel bernama key-nya, anak membawa kolom key induknya
+        [HttpPost]
+        public ActionResult C_Web_TransNested(string data, string TB, string TBTrans, string Con, string field, string dataurl, string ket, string del, string upd, string drop, string key, string afterins)
+        {
+            try
+            {
+                var rows = Rows(data);
+                var childs = rows.SelectMany(r => r.Where(v => v.Value is object[]).Select(v => v.Key)).Distinct().ToList();
+                var keys = Keys(key);
+                using (var conn = Db.Open(Con))
+                {
+                    Save(conn, SqlServer, TBTrans, Columns(field, rows).Except(childs).ToList(), rows, del, upd, drop, key);
+                    foreach (var child in childs)
+                    {
+                        var childRows = rows.SelectMany(r => (r[child] as object[] ?? new object[0]).Cast<Dictionary<string, object>>()
+                            .Select(c => keys.ToDictionary(k => k, k => r[k]).Concat(c).ToDictionary(x => x.Key, x => x.Value))).ToList();
+                        Save(conn, SqlServer, child, childRows.SelectMany(c => c.Keys).Distinct().ToList(), childRows, del, null, drop, null);
+                    }
+                    History(SqlServer, TB, dataurl, ket, rows.Count, data);
+                    AfterIns(conn, afterins);
+                }
+                return Content("OK");
+            }
+            catch (Exception ex)
+            {
+                return Content(ex.Message);
+            }
+        }
+
+        ////baris sudah masuk lewat before insert: jalankan afterins, lalu histori
+        [HttpPost]
+        public ActionResult C_Web_JustAfterins(string TB, string TBTrans, string Con, string dataurl, string ket, string afterins)
+        {
+            try
+            {
+                using (var conn = Db.Open(Con))
+                {
+                    History(SqlServer, TB, dataurl, ket, AfterIns(conn, afterins), null);
+                }
+                return Content("OK");
+            }
+            catch (Exception ex)
+            {
+                return Content(ex.Message);
+            }
+        }
+
+        ////before insert (getdata_url_BI): histori, lalu SP_Beforeins dengan teks JSON baris; menjawab baris dengan STATUS_INS
+        [HttpPost]
+        public ActionResult C_Web_Beforeins(string data, string TB, string Con, string dataurl, string ket, string beforeins)
+        {
+            try
+            {
+                var rows = Rows(data);
+                History(SqlServer, TB, dataurl, ket, rows.Count, data);
+                using (var conn = Db.Open(Con))
+                {
+                    return JsonText(Db.Rows(Db.Command(conn, beforeins, new Dictionary<string, object> { { "@data", data } }, CommandType.StoredProcedure)), "application/json");
+                }
+            }
+            catch (Exception ex)
+            {
+                return Error(ex);
+            }
+        }
+
+        ////baris prosedur untuk parameter halaman (query string selain sp, con, t)
+        public ActionResult GetSP(string sp, string con)
+        {
+            try
+            {
+                var parameters = Request.QueryString.AllKeys.Where(k => k != null && k != "sp" && k != "con" && k != "t")
+                    .ToDictionary(k => "@" + k, k => (object)Request.QueryString[k]);
+                using (var conn = Db.Open(con))
+                {
+                    return JsonText(Db.Rows(Db.Command(conn, sp, parameters, CommandType.StoredProcedure)), "application/json");
+                }
+            }
+            catch (Exception ex)
+            {
+                return Error(ex);
+            }
+        }
+
+        ////parameter prosedur sebagai teks JSON [{"NAMA","TYPE"}]
+        public ActionResult GetSPPar(string sp, string con)
+        {
+            try
+            {
+                using (var conn = Db.Open(con))
+                {
+                    var cmd = Db.Command(conn, "SELECT PARAMETER_NAME AS NAMA, DATA_TYPE AS TYPE FROM INFORMATION_SCHEMA.PARAMETERS"
+                        + " WHERE SPECIFIC_SCHEMA = DATABASE() AND SPECIFIC_NAME = @sp AND PARAMETER_MODE = 'IN' ORDER BY ORDINAL_POSITION",
+                        new Dictionary<string, object> { { "@sp", sp } });
+                    return JsonText(Db.Rows(cmd), "text/plain");
+                }
+            }
+            catch (Exception ex)
+            {
+                return Error(ex);
+            }
+        }
+
+        ////ambil data vendor di server: query url-nya diganti parameter halaman
+        public ActionResult Get_simantra(string url)
+        {
+            try
+            {
+                var query = HttpUtility.ParseQueryString("");
+                foreach (var k in Request.QueryString.AllKeys.Where(k => k != null && k != "url"))
+                {
+                    query[k] = Request.QueryString[k];
+                }
+                using (var client = new WebClient { Encoding = Encoding.UTF8 })
+                {
+                    return Content(client.DownloadString(url.Split('?')[0] + "?" + query), "application/json");
+                }
+            }
+            catch (Exception ex)
+            {
+                return Error(ex);
+            }
+        }
+
+        private static List<Dictionary<string, object>> Rows(string data)
+        {
+            return ((object[])Json.DeserializeObject(data)).Cast<Dictionary<string, object>>().ToList();
+        }
+
+        ////kolom dari field halaman ("[a], [b], " atau "a, b, "), atau dari baris pertama
+        private static List<string> Columns(string field, List<Dictionary<string, object>> rows)
+        {
+            var columns = (field ?? "").Split(',').Select(c => c.Trim().Trim('[', ']', '`')).Where(c => c != "").ToList();
+            return columns.Count > 0 ? columns : rows.SelectMany(r => r.Keys).Distinct().ToList();
+        }
+
+        private static string[] Keys(string key)
+        {
+            return (key ?? "").Split(',').Select(k => k.Trim()).Where(k => k != "").ToArray();
+        }
+
+        ////drop=1: buat ulang tabel; del=1: kosongkan; upd=1 + key: update yang cocok, insert sisanya; lainnya insert
+        private static void Save(DbConnection conn, string quote, string table, List<string> columns, List<Dictionary<string, object>> rows, string del, string upd, string drop, string key)
+        {
+            Func<string, string> q = name => string.Format(quote, name);
+            if (drop == "1")
+            {
+                Db.Command(conn, "DROP TABLE IF EXISTS " + q(table)).ExecuteNonQuery();
+                Db.Command(conn, "CREATE TABLE " + q(table) + " (" + string.Join(", ", columns.Select(c => q(c) + " TEXT")) + ")").ExecuteNonQuery();
+            }
+            else if (del == "1")
+            {
+                Db.Command(conn, "DELETE FROM " + q(table)).ExecuteNonQuery();
+            }
+            var keys = upd == "1" ? Keys(key) : new string[0];
+            string insert = "INSERT INTO " + q(table) + " (" + string.Join(", ", columns.Select(q)) + ") VALUES ("
+                + string.Join(", ", columns.Select((c, i) => "@p" + i)) + ")";
+            string update = "UPDATE " + q(table) + " SET " + string.Join(", ", columns.Select((c, i) => q(c) + " = @p" + i))
+                + " WHERE " + string.Join(" AND ", keys.Select(k => q(k) + " = @p" + columns.IndexOf(k)));
+            foreach (var row in rows)
+            {
+                var values = columns.Select((c, i) => new { c, i }).ToDictionary(x => "@p" + x.i, x => row.ContainsKey(x.c) ? row[x.c] : null);
+                if (keys.Length == 0 || Db.Command(conn, update, values).ExecuteNonQuery() == 0)
+                {
+                    Db.Command(conn, insert, values).ExecuteNonQuery();
+                }
+            }
+        }
+
+        ////satu baris histori di TB (database agen)
+        private static void History(string quote, string TB, string dataurl, string ket, int count, string data)
+        {
+            if (string.IsNullOrEmpty(TB))
+            {
+                return;
+            }
+            using (var conn = Db.Open(null))
+            {
+                Db.Command(conn, "INSERT INTO " + string.Format(quote, TB) + " (TGL, DATAURL, KET, JUMLAH, DATA) VALUES (@tgl, @url, @ket, @jumlah, @data)",
+                    new Dictionary<string, object> { { "@tgl", DateTime.Now }, { "@url", dataurl }, { "@ket", ket }, { "@jumlah", count }, { "@data", data } }).ExecuteNonQuery();
+            }
+        }
+
+        private static int AfterIns(DbConnection conn, string afterins)
+        {
+            return string.IsNullOrEmpty(afterins) ? 0 : Db.Command(conn, afterins, null, CommandType.StoredProcedure).ExecuteNonQuery();
+        }
+
+        private ActionResult JsonText(object value, string type)
+        {
+            return Content(Json.Serialize(value), type, Encoding.UTF8);
+        }
+
+        private ActionResult Error(Exception ex)
+        {
+            Response.StatusCode = 500;
+            Response.TrySkipIisCustomErrors = true;
+            return Content(ex.Message, "text/plain");
+        }
+    }
+}

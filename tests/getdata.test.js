@@ -1,0 +1,74 @@
+const test = require('node:test');
+const assert = require('node:assert');
+const { browse, openMenu, sql } = require('./helpers');
+
+// previews, then inserts; answers the rows of the preview table
+async function previewAndInsert(page, table) {
+    await page.click('#btn_preview');
+    await page.waitForSelector('#box_preview:not(.hidden) ' + table + ' tbody tr');
+    const rows = await page.$$eval(table + ' tbody tr', trs => trs.map(tr => tr.innerText));
+    await page.click('#btn_simpandatabaru');
+    await page.waitForSelector('.swal2-title');
+    assert.strictEqual(await page.textContent('.swal2-title'), 'Berhasil!');
+    return rows;
+}
+
+test('GetData from a vendor API: parameters, preview of the value typed, insert with C_Web_Trans', async () => {
+    const { browser, page } = await browse();
+    try {
+        await openMenu(page, 'Pegawai dari BKD');
+        assert.strictEqual(await page.inputValue('#params input[name="TAHUN"]'), '2024');
+        await page.fill('#params input[name="UNIT"]', 'DISDIK');
+        const rows = await previewAndInsert(page, '#DT_Table');
+        assert.strictEqual(rows.length, 2);
+        assert.ok(rows.every(r => r.includes('DISDIK')));
+        assert.strictEqual(sql('SELECT GROUP_CONCAT(NAMA ORDER BY NAMA) FROM integra_trans.PEGAWAI'), 'Agus Salim,Dewi Lestari');
+        assert.strictEqual(sql("SELECT JUMLAH FROM integra49.LOG_GETDATA WHERE DATAURL LIKE '%pegawai%' ORDER BY ID DESC LIMIT 1"), '2');
+    } finally {
+        await browser.close();
+    }
+});
+
+test('GetData of simantra goes through Get_simantra and inserts with C_Web_TransMySql', async () => {
+    const { browser, page } = await browse();
+    try {
+        await openMenu(page, 'SP2D dari Simantra');
+        await page.fill('#params input[name="TAHUN"]', '2024');
+        const rows = await previewAndInsert(page, '#DT_Table');
+        assert.strictEqual(rows.length, 2);
+        assert.strictEqual(sql('SELECT GROUP_CONCAT(NO_SP2D ORDER BY NO_SP2D) FROM integra_trans.SP2D'), '0001/SP2D/2024,0002/SP2D/2024');
+    } finally {
+        await browser.close();
+    }
+});
+
+test('GetData with beforeget hides the parameter that its procedure fills', async () => {
+    const { browser, page } = await browse();
+    try {
+        await openMenu(page, 'Pendapatan dari Bapenda');
+        await page.waitForSelector('#params input[name="TAHUN"][value="2024"]', { state: 'attached' });
+        assert.ok(await page.isHidden('#params input[name="TAHUN"]'));
+        const rows = await previewAndInsert(page, '#DT_Table');
+        assert.deepStrictEqual(rows.map(r => r.split('\t').slice(0, 2).join(' ')), ['2024 4.1.2']);
+        assert.strictEqual(sql('SELECT URAIAN FROM integra_trans.PENDAPATAN'), 'Retribusi Pasar');
+    } finally {
+        await browser.close();
+    }
+});
+
+test('a wrong vendor password shows the error and inserts nothing', async () => {
+    const { browser, page } = await browse();
+    sql("UPDATE integra49.MENU SET auth = 'basic~vendor~salah' WHERE TBTrans = 'PEGAWAI'");
+    try {
+        const before = sql('SELECT COUNT(*) FROM integra_trans.PEGAWAI');
+        await openMenu(page, 'Pegawai dari BKD');
+        await page.click('#btn_preview');
+        await page.waitForSelector('.swal2-title');
+        assert.strictEqual(await page.textContent('.swal2-title'), 'User atau password salah');
+        assert.ok(await page.isHidden('#btn_simpandatabaru'));
+        assert.strictEqual(sql('SELECT COUNT(*) FROM integra_trans.PEGAWAI'), before);
+    } finally {
+        sql("UPDATE integra49.MENU SET auth = 'basic~vendor~rahasia' WHERE TBTrans = 'PEGAWAI'");
+        await browser.close();
+    }
+});
