@@ -46,11 +46,11 @@ async function receive(req, res) {
     send(res, 200, await answer.text(), 'text/plain');
 }
 
-// a nested table answers {"TABLE":[rows]}, an empty child list as the string "[]"
+// a nested table answers {"TABLE":[rows]}, an empty child list as the string "[]"; nothing matching answers []
 function masterRows(name, query) {
     const table = data.master[name];
     const rows = filter(table ? table.rows : (received[name] || []), query);
-    if (!table || !table.nested) {
+    if (!table || !table.nested || !rows.length) {
         return rows;
     }
     return { [name]: rows.map(row => Object.fromEntries(Object.entries(row).map(([k, v]) => [k, Array.isArray(v) && !v.length ? '[]' : v]))) };

@@ -1,6 +1,6 @@
 const test = require('node:test');
 const assert = require('node:assert');
-const { post, sql } = require('./helpers');
+const { agent, post, sql } = require('./helpers');
 
 const rows = [{ KODE: 'A', NAMA: 'Satu' }, { KODE: 'B', NAMA: 'Dua' }];
 const form = extra => Object.assign({ data: JSON.stringify(rows), TB: 'LOG_GETDATA', TBTrans: 'UJI', Con: 'ConTrans', field: '[KODE], [NAMA], ', dataurl: 'uji', ket: '' }, extra);
@@ -33,4 +33,31 @@ test('an error is answered as its text and writes no history row', async () => {
     assert.match(answer, /TIDAK_ADA/);
     assert.notStrictEqual(answer, 'OK');
     assert.strictEqual(sql("SELECT COUNT(*) FROM integra49.LOG_GETDATA WHERE DATAURL = 'gagal'"), '0');
+});
+
+test('C_Web_TransNested: children of array lists carry the parent key; an unconverted "[]" adds none', async () => {
+    const nested = [
+        { NO: 'P1', NILAI: 1, ANAK: [{ KODE: 'x' }, { KODE: 'y' }] },
+        { NO: 'P2', NILAI: 2, ANAK: [] },
+        { NO: 'P3', NILAI: 3, ANAK: '[]' }
+    ];
+    const answer = await post('/CRUD/C_Web_TransNested', {
+        data: JSON.stringify(nested), TB: 'LOG_GETDATA', TBTrans: 'INDUK_UJI', Con: 'ConTrans', field: '[NO], [NILAI], [ANAK], ', dataurl: 'uji nested', drop: '1', key: 'NO'
+    });
+    assert.strictEqual(answer, 'OK');
+    assert.strictEqual(sql('SELECT GROUP_CONCAT(CONCAT(NO, NILAI) ORDER BY NO) FROM integra_trans.INDUK_UJI'), 'P11,P22,P33');
+    assert.strictEqual(sql('SELECT GROUP_CONCAT(CONCAT(NO, KODE) ORDER BY KODE) FROM integra_trans.ANAK'), 'P1x,P1y');
+});
+
+test('C_Web_Beforeins answers the procedure rows after the history row; C_Web_JustAfterins moves the new rows', async () => {
+    const rows = [{ KODE_BARANG: 'B002', NAMA_BARANG: 'Printer', TAHUN: '2024', JUMLAH: 2 }, { KODE_BARANG: 'B009', NAMA_BARANG: 'Lemari', TAHUN: '2024', JUMLAH: 1 }];
+    const res = await fetch(agent + '/CRUD/C_Web_Beforeins', {
+        method: 'POST',
+        body: new URLSearchParams({ data: JSON.stringify(rows), TB: 'LOG_GETDATA', Con: 'ConTrans', dataurl: 'uji bi', ket: '', beforeins: 'SP_BI_BARANG' })
+    });
+    assert.deepStrictEqual((await res.json()).map(r => r.KODE_BARANG + ':' + r.STATUS_INS), ['B002:1', 'B009:null']);
+    assert.strictEqual(sql("SELECT JUMLAH FROM integra49.LOG_GETDATA WHERE DATAURL = 'uji bi'"), '2');
+    assert.strictEqual(await post('/CRUD/C_Web_JustAfterins', { TB: 'LOG_GETDATA', Con: 'ConTrans', dataurl: 'uji ai', afterins: 'SP_AI_BARANG' }), 'OK');
+    assert.strictEqual(sql("SELECT COUNT(*) FROM integra_trans.BARANG WHERE KODE_BARANG IN ('B002', 'B009')"), '2');
+    assert.strictEqual(sql("SELECT JUMLAH FROM integra49.LOG_GETDATA WHERE DATAURL = 'uji ai'"), '1');
 });

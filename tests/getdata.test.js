@@ -72,3 +72,53 @@ test('a wrong vendor password shows the error and inserts nothing', async () => 
         await browser.close();
     }
 });
+
+test('GetData with a before-insert procedure: each tab holds its rows, insert moves only the new ones', async () => {
+    const { browser, page } = await browse();
+    try {
+        await openMenu(page, 'Barang dari Aset');
+        await page.click('#btn_preview');
+        await page.waitForSelector('#box_preview:not(.hidden)');
+        const tabs = {};
+        for (const n of [2, 3, 4, 1]) {
+            await page.click('#tab-section-bar-' + n);
+            tabs[n] = await page.$$eval(`#section-bar-${n} table.dataTable tbody tr`, trs => trs.map(tr => tr.innerText.split('\t')[0]));
+        }
+        assert.deepStrictEqual(tabs, { 1: ['B001', 'B004'], 2: ['B002'], 3: ['B003'], 4: ['B001', 'B002', 'B003', 'B004'] });
+        await page.click('#btn_simpandatabaru');
+        await page.waitForSelector('.swal2-title');
+        assert.strictEqual(await page.textContent('.swal2-title'), 'Berhasil!');
+        assert.strictEqual(sql('SELECT GROUP_CONCAT(KODE_BARANG ORDER BY KODE_BARANG) FROM integra_trans.BARANG WHERE KODE_BARANG < \'B005\''), 'B001,B002,B003,B004');
+    } finally {
+        await browser.close();
+    }
+});
+
+test('GetData from IntegraMaster with nested rows: details, insert of parents and children, nothing matching', async () => {
+    const { browser, page } = await browse();
+    try {
+        await openMenu(page, 'SP2D dan Potongan dari IntegraMaster');
+        await page.fill('#params input[name="TAHUN"]', '2024');
+        await page.click('#btn_preview');
+        await page.waitForSelector('#box_preview:not(.hidden) #DT_Table tbody tr');
+        await page.waitForTimeout(500);
+        await page.click('#DT_Table tbody tr:first-child .btn-details');
+        const children = await page.$$eval('.trdetil tbody tr', trs => trs.map(tr => tr.innerText.split('\t')[0]));
+        assert.deepStrictEqual(children, ['IWP', 'PPH21']);
+        await page.click('#btn_simpandatabaru');
+        await page.waitForSelector('.swal2-title');
+        assert.strictEqual(await page.textContent('.swal2-title'), 'Berhasil!');
+        assert.strictEqual(sql('SELECT GROUP_CONCAT(NO_SP2D ORDER BY NO_SP2D) FROM integra_trans.SP2D_INDUK'), '0101/SP2D/2024,0102/SP2D/2024');
+        assert.strictEqual(sql("SELECT GROUP_CONCAT(CONCAT(NO_SP2D, ' ', KODE_POT) ORDER BY KODE_POT) FROM integra_trans.POTONGAN"),
+            '0101/SP2D/2024 IWP,0101/SP2D/2024 PPH21');
+
+        await page.click('.swal2-confirm');
+        await page.waitForSelector('#dynamic #params input[name="TAHUN"]');
+        await page.fill('#params input[name="TAHUN"]', '1999');
+        await page.click('#btn_preview');
+        await page.waitForSelector('.swal2-title');
+        assert.strictEqual(await page.textContent('.swal2-title'), 'Tidak Ada Data...');
+    } finally {
+        await browser.close();
+    }
+});

@@ -1027,6 +1027,7 @@ WriteLiteral(@"' != """") {
                                 if (forview.length > 0) {
                                     gen_DT('#DT_Table_all', forview);
                                 }
+                                progress.progressTimer('complete');
                             }
                             else {
                                   $('#tab-section-bar-2,#tab-section-bar-3,#tab-section-bar-4,#section-bar-2,#section-bar-3,#section-bar-4').remove();
