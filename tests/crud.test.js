@@ -61,3 +61,11 @@ test('C_Web_Beforeins answers the procedure rows after the history row; C_Web_Ju
     assert.strictEqual(sql("SELECT COUNT(*) FROM integra_trans.BARANG WHERE KODE_BARANG IN ('B002', 'B009')"), '2');
     assert.strictEqual(sql("SELECT JUMLAH FROM integra49.LOG_GETDATA WHERE DATAURL = 'uji ai'"), '1');
 });
+
+test('a procedure\'s parameters come in order with their types; a missing procedure is answered as text', async () => {
+    const res = await fetch(agent + '/CRUD/GetSPPar?sp=SP_POST_PENERIMAAN&con=ConTrans');
+    assert.deepStrictEqual(JSON.parse(await res.text()), [{ NAMA: 'KODE_SKPD', TYPE: 'varchar' }, { NAMA: 'TGL', TYPE: 'datetime' }]);
+    const missing = await fetch(agent + '/CRUD/GetSP?sp=SP_TIDAK_ADA&con=ConTrans&t=x');
+    assert.strictEqual(missing.status, 500);
+    assert.match(await missing.text(), /SP_TIDAK_ADA/);
+});

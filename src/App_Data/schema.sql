@@ -71,6 +71,17 @@ INSERT INTO MENU (PAGE, JUDUL, QUERY, getdata_url, getsppar, sso_url, server_url
 VALUES ('GetData', 'SP2D dan Potongan dari IntegraMaster', 'p=SP2D_INDUK&del=1&key=NO_SP2D', CONCAT(@stubs, '/master/data?tb=SP2D_NESTED'),
     CONCAT(@stubs, '/master/par?tb=SP2D_NESTED'), CONCAT(@stubs, '/sso'), CONCAT(@stubs, '/master'), '1', 'LOG_GETDATA', 'SP2D_INDUK', 'ConTrans', 'SIPKD');
 
+-- with dest: IntegraMaster passes the rows on to the agent's C_Web_TransMySql, into integra_dest.PENERIMAAN_KAS
+INSERT INTO MENU (PAGE, JUDUL, QUERY, vendor, getdata_url, getsppar, sso_url, server_url, tableinsert_trans, tableinsert, postdata_url, postdata_localurl, tableinsert_localurl)
+VALUES ('PostData', 'Kirim Penerimaan ke Kas Daerah', CONCAT('p=PENERIMAAN_KAS&dest=', @agent, '/CRUD/C_Web_TransMySql&condest=ConDest&driver=MySql'), 'sipkd',
+    '../CRUD/GetSP?sp=SP_POST_PENERIMAAN,con=ConTrans', '../CRUD/GetSPPar?sp=SP_POST_PENERIMAAN,con=ConTrans', CONCAT(@stubs, '/sso'), CONCAT(@stubs, '/master'),
+    'PENERIMAAN', 'PENERIMAAN_KAS', CONCAT(@stubs, '/master/post'), '../CRUD/C_Web_Trans', 'LOG_POSTDATA');
+
+-- con=ConPADCRB: the page only shows
+INSERT INTO MENU (PAGE, JUDUL, QUERY, vendor, getdata_url, getsppar, sso_url, server_url, tableinsert_trans, tableinsert)
+VALUES ('PostData', 'Penerimaan PAD Terkirim', 'p=PENERIMAAN&con=ConPADCRB', 'sipkd', '../CRUD/GetSP?sp=SP_POST_PENERIMAAN,con=ConTrans',
+    '../CRUD/GetSPPar?sp=SP_POST_PENERIMAAN,con=ConTrans', CONCAT(@stubs, '/sso'), CONCAT(@stubs, '/master'), 'PENERIMAAN', 'PENERIMAAN');
+
 USE integra_trans;
 
 CREATE TABLE PEGAWAI (NIP VARCHAR(30), NAMA VARCHAR(100), TAHUN VARCHAR(4), UNIT VARCHAR(20), GAJI DECIMAL(18, 2));
@@ -101,3 +112,14 @@ CREATE PROCEDURE SP_AI_BARANG()
     INSERT INTO BARANG (KODE_BARANG, NAMA_BARANG, TAHUN, JUMLAH)
     SELECT KODE_BARANG, NAMA_BARANG, TAHUN, JUMLAH FROM BARANG_STAGE WHERE STATUS_INS IS NULL //
 DELIMITER ;
+
+-- 3,200 rows for SKPD 1.02 (sent in parts), 5 for 1.03
+CREATE TABLE PENERIMAAN (NO_BUKTI VARCHAR(20), KODE_SKPD VARCHAR(20), TANGGAL DATETIME, URAIAN VARCHAR(100), NILAI DECIMAL(18, 2));
+INSERT INTO PENERIMAAN SELECT CONCAT('BKT-', seq), '1.02', '2024-01-01' + INTERVAL (seq MOD 300) DAY, CONCAT('Setoran pajak ', seq), seq * 1000 FROM seq_1_to_3200;
+INSERT INTO PENERIMAAN SELECT CONCAT('BKT-9', seq), '1.03', '2024-02-01' + INTERVAL seq DAY, CONCAT('Retribusi ', seq), seq * 500 FROM seq_1_to_5;
+CREATE PROCEDURE SP_POST_PENERIMAAN(KODE_SKPD VARCHAR(20), TGL DATETIME)
+    SELECT p.NO_BUKTI, p.KODE_SKPD, p.TANGGAL, p.URAIAN, p.NILAI FROM PENERIMAAN p WHERE p.KODE_SKPD = KODE_SKPD AND p.TANGGAL <= TGL ORDER BY p.NO_BUKTI;
+
+USE integra_dest;
+
+CREATE TABLE PENERIMAAN_KAS (NO_BUKTI VARCHAR(20), KODE_SKPD VARCHAR(20), TANGGAL DATETIME, URAIAN VARCHAR(100), NILAI DECIMAL(18, 2));
