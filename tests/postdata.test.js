@@ -69,3 +69,43 @@ test('PostData with dest also lands the rows in that agent table; con=ConPADCRB 
         await browser.close();
     }
 });
+
+test('PostData sirup downloads Integra2Sirup.xml: the prefix, and one kodeRekenings per detail row under its kegiatan', async () => {
+    const { browser, page } = await browse();
+    try {
+        await openMenu(page, 'Unduh APBD untuk SIRUP');
+        await page.click('#btn_preview');
+        await page.waitForSelector('#box_preview:not(.hidden) #DT_Table tbody tr');
+        assert.ok(await page.isHidden('#btn_simpandatabaru'));
+        await page.waitForFunction(() => localStorage.XmlSirupPrefix);
+        const [download] = await Promise.all([page.waitForEvent('download'), page.click('#btn_simpandatasirup')]);
+        assert.strictEqual(download.suggestedFilename(), 'Integra2Sirup.xml');
+        const xml = require('fs').readFileSync(await download.path(), 'utf8');
+        assert.match(xml, /<kodeSatker>1\.02\.0\.00\.0\.00\.01<\/kodeSatker>\s*<kodePemda>3201<\/kodePemda>\s*<namaPemda>Kabupaten Contoh<\/namaPemda>\s*<tahunAnggaran>2024<\/tahunAnggaran>/);
+        const kegiatans = xml.match(/<kegiatans>[\s\S]*?<\/kegiatans>/g);
+        assert.deepStrictEqual(kegiatans.map(k => [k.match(/<kodeKegiatan>(.*)<\/kodeKegiatan>/)[1], k.match(/<kodeRekenings>/g).length]), [['2.01', 2], ['2.02', 1]]);
+    } finally {
+        await browser.close();
+    }
+});
+
+test('PostData sirupv2 with APBD asks for the Perda and sends rows carrying the prefix and the Perda', async () => {
+    const { browser, page } = await browse();
+    try {
+        await openMenu(page, 'Kirim Anggaran ke SIRUP v2');
+        await page.selectOption('#edit_KDTAHAP', '2');
+        await page.click('#btn_preview');
+        await page.waitForSelector('#box_preview:not(.hidden) #DT_Table tbody tr');
+        await page.fill('#edit_NOPERDA', '12 Tahun 2023');
+        await page.type('#edit_TGLPERDA', '2023-12-20');
+        await page.click('#btn_simpandatabaru');
+        await page.waitForSelector('.swal2-title');
+        assert.strictEqual(await page.textContent('.swal2-title'), 'Berhasil!');
+        const rows = await sent('SIRUP_V2', 'kodeKegiatan=2.02');
+        assert.strictEqual(rows.length, 1);
+        assert.deepStrictEqual([rows[0].kodeSatker, rows[0].kodePemda, rows[0].namaPemda, rows[0].tahunAnggaran, rows[0].nomorPerda, rows[0].tanggalPerda, rows[0].kodeData],
+            ['1.02.0.00.0.00.01', '3201', 'Kabupaten Contoh', '2024', '12 Tahun 2023', '2023-12-20', '2']);
+    } finally {
+        await browser.close();
+    }
+});

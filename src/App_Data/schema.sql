@@ -82,6 +82,18 @@ INSERT INTO MENU (PAGE, JUDUL, QUERY, vendor, getdata_url, getsppar, sso_url, se
 VALUES ('PostData', 'Penerimaan PAD Terkirim', 'p=PENERIMAAN&con=ConPADCRB', 'sipkd', '../CRUD/GetSP?sp=SP_POST_PENERIMAAN,con=ConTrans',
     '../CRUD/GetSPPar?sp=SP_POST_PENERIMAAN,con=ConTrans', CONCAT(@stubs, '/sso'), CONCAT(@stubs, '/master'), 'PENERIMAAN', 'PENERIMAAN');
 
+-- SIRUP: the prefix of the XML and of the sirupv2 rows
+CREATE TABLE SIRUP_PREFIX (kodeSatker VARCHAR(20), kodePemda VARCHAR(10), namaPemda VARCHAR(100), tahunAnggaran VARCHAR(4));
+INSERT INTO SIRUP_PREFIX VALUES ('1.02.0.00.0.00.01', '3201', 'Kabupaten Contoh', '2024');
+
+INSERT INTO MENU (PAGE, JUDUL, QUERY, vendor, getdata_url, getsppar, sso_url, server_url, tableinsert_trans, tableinsert)
+VALUES ('PostData', 'Unduh APBD untuk SIRUP', 'p=SIRUPAPBD', 'sirup', '../CRUD/GetSP?sp=SP_SIRUP_APBD,con=ConTrans', '../CRUD/GetSPPar?sp=SP_SIRUP_APBD,con=ConTrans',
+    CONCAT(@stubs, '/sso'), CONCAT(@stubs, '/master'), 'SIRUPAPBD', 'SIRUPAPBD');
+
+INSERT INTO MENU (PAGE, JUDUL, QUERY, vendor, getdata_url, sso_url, server_url, tableinsert_trans, tableinsert, postdata_url, postdata_localurl, tableinsert_localurl)
+VALUES ('PostData', 'Kirim Anggaran ke SIRUP v2', 'p=SIRUPV2', 'sirupv2', '../CRUD/GetSP?sp=SP_SIRUP_V2,con=ConTrans', CONCAT(@stubs, '/sso'), CONCAT(@stubs, '/master'),
+    'SIRUPAPBD', 'SIRUP_V2', CONCAT(@stubs, '/master/post'), '../CRUD/C_Web_Trans', 'LOG_POSTDATA');
+
 USE integra_trans;
 
 CREATE TABLE PEGAWAI (NIP VARCHAR(30), NAMA VARCHAR(100), TAHUN VARCHAR(4), UNIT VARCHAR(20), GAJI DECIMAL(18, 2));
@@ -119,6 +131,23 @@ INSERT INTO PENERIMAAN SELECT CONCAT('BKT-', seq), '1.02', '2024-01-01' + INTERV
 INSERT INTO PENERIMAAN SELECT CONCAT('BKT-9', seq), '1.03', '2024-02-01' + INTERVAL seq DAY, CONCAT('Retribusi ', seq), seq * 500 FROM seq_1_to_5;
 CREATE PROCEDURE SP_POST_PENERIMAAN(KODE_SKPD VARCHAR(20), TGL DATETIME)
     SELECT p.NO_BUKTI, p.KODE_SKPD, p.TANGGAL, p.URAIAN, p.NILAI FROM PENERIMAAN p WHERE p.KODE_SKPD = KODE_SKPD AND p.TANGGAL <= TGL ORDER BY p.NO_BUKTI;
+
+-- APBD rows: twelve main columns of the kegiatan, then the detail (rekening) columns; KDTAHAP 1 RKA, 2 APBD
+CREATE TABLE SIRUP_APBD (
+    KDTAHAP VARCHAR(1), kodeUrusanProgram VARCHAR(10), kodeUrusanPelaksana VARCHAR(10), kodeSKPD VARCHAR(20), kodeProgram VARCHAR(10),
+    kodeKegiatan VARCHAR(10), kodeFungsi VARCHAR(10), kodeSubFungsi VARCHAR(10), namaSKPD VARCHAR(100), namaProgram VARCHAR(100),
+    namaKegiatan VARCHAR(100), lokasi VARCHAR(100), sumberDana VARCHAR(50),
+    kodeAkun VARCHAR(30), namaAkun VARCHAR(100), jumlahAnggaran DECIMAL(18, 2));
+INSERT INTO SIRUP_APBD VALUES
+    ('2', '1.02', '1.02', '1.02.01', '01', '2.01', '07', '07.1', 'Dinas Kesehatan', 'Program Pelayanan Kesehatan', 'Pengadaan Obat', 'Kab. Contoh', 'DAU', '5.2.2.01', 'Belanja Obat', 150000000),
+    ('2', '1.02', '1.02', '1.02.01', '01', '2.01', '07', '07.1', 'Dinas Kesehatan', 'Program Pelayanan Kesehatan', 'Pengadaan Obat', 'Kab. Contoh', 'DAU', '5.2.2.02', 'Belanja Alat Kesehatan', 80000000),
+    ('2', '1.02', '1.02', '1.02.01', '01', '2.02', '07', '07.1', 'Dinas Kesehatan', 'Program Pelayanan Kesehatan', 'Imunisasi', 'Kab. Contoh', 'DAK', '5.2.2.03', 'Belanja Vaksin', 60000000),
+    ('1', '1.02', '1.02', '1.02.01', '01', '2.01', '07', '07.1', 'Dinas Kesehatan', 'Program Pelayanan Kesehatan', 'Pengadaan Obat', 'Kab. Contoh', 'DAU', '5.2.2.01', 'Belanja Obat', 140000000);
+CREATE PROCEDURE SP_SIRUP_APBD()
+    SELECT kodeUrusanProgram, kodeUrusanPelaksana, kodeSKPD, kodeProgram, kodeKegiatan, kodeFungsi, kodeSubFungsi, namaSKPD, namaProgram, namaKegiatan,
+        lokasi, sumberDana, kodeAkun, namaAkun, jumlahAnggaran FROM SIRUP_APBD WHERE KDTAHAP = '2' ORDER BY kodeKegiatan, kodeAkun;
+CREATE PROCEDURE SP_SIRUP_V2(KDTAHAP VARCHAR(1))
+    SELECT s.kodeSKPD, s.kodeProgram, s.kodeKegiatan, s.namaKegiatan, s.kodeAkun, s.namaAkun, s.jumlahAnggaran FROM SIRUP_APBD s WHERE s.KDTAHAP = KDTAHAP;
 
 USE integra_dest;
 

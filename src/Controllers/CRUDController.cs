@@ -157,6 +157,22 @@ namespace KendoUI_Project1.Controllers
             }
         }
 
+        ////prefix XML SIRUP sebagai teks JSON [{"kodeSatker","kodePemda","namaPemda","tahunAnggaran"}]
+        public ActionResult getSirupXmlPrefix()
+        {
+            try
+            {
+                using (var conn = Db.Open(null))
+                {
+                    return JsonText(Db.Rows(Db.Command(conn, "SELECT kodeSatker, kodePemda, namaPemda, tahunAnggaran FROM SIRUP_PREFIX")), "text/plain");
+                }
+            }
+            catch (Exception ex)
+            {
+                return Error(ex);
+            }
+        }
+
         ////ambil data vendor di server: query url-nya diganti parameter halaman
         public ActionResult Get_simantra(string url)
         {
