@@ -1,6 +1,6 @@
 const test = require('node:test');
 const assert = require('node:assert');
-const { browse, openMenu, sql } = require('./helpers');
+const { withPage, openMenu, sql } = require('./helpers');
 
 // previews, then inserts; answers the rows of the preview table
 async function previewAndInsert(page, table) {
@@ -13,51 +13,35 @@ async function previewAndInsert(page, table) {
     return rows;
 }
 
-test('GetData from a vendor API: parameters, preview of the value typed, insert with C_Web_Trans', async () => {
-    const { browser, page } = await browse();
-    try {
-        await openMenu(page, 'Pegawai dari BKD');
-        assert.strictEqual(await page.inputValue('#params input[name="TAHUN"]'), '2024');
-        await page.fill('#params input[name="UNIT"]', 'DISDIK');
-        const rows = await previewAndInsert(page, '#DT_Table');
-        assert.strictEqual(rows.length, 2);
-        assert.ok(rows.every(r => r.includes('DISDIK')));
-        assert.strictEqual(sql('SELECT GROUP_CONCAT(NAMA ORDER BY NAMA) FROM integra_trans.PEGAWAI'), 'Agus Salim,Dewi Lestari');
-        assert.strictEqual(sql("SELECT JUMLAH FROM integra49.LOG_GETDATA WHERE DATAURL LIKE '%pegawai%' ORDER BY ID DESC LIMIT 1"), '2');
-    } finally {
-        await browser.close();
-    }
-});
+test('GetData from a vendor API: parameters, preview of the value typed, insert with C_Web_Trans', () => withPage(async page => {
+    await openMenu(page, 'Pegawai dari BKD');
+    assert.strictEqual(await page.inputValue('#params input[name="TAHUN"]'), '2024');
+    await page.fill('#params input[name="UNIT"]', 'DISDIK');
+    const rows = await previewAndInsert(page, '#DT_Table');
+    assert.strictEqual(rows.length, 2);
+    assert.ok(rows.every(r => r.includes('DISDIK')));
+    assert.strictEqual(sql('SELECT GROUP_CONCAT(NAMA ORDER BY NAMA) FROM integra_trans.PEGAWAI'), 'Agus Salim,Dewi Lestari');
+    assert.strictEqual(sql("SELECT JUMLAH FROM integra49.LOG_GETDATA WHERE DATAURL LIKE '%pegawai%' ORDER BY ID DESC LIMIT 1"), '2');
+}));
 
-test('GetData of simantra goes through Get_simantra and inserts with C_Web_TransMySql', async () => {
-    const { browser, page } = await browse();
-    try {
-        await openMenu(page, 'SP2D dari Simantra');
-        await page.fill('#params input[name="TAHUN"]', '2024');
-        const rows = await previewAndInsert(page, '#DT_Table');
-        assert.strictEqual(rows.length, 2);
-        assert.strictEqual(sql('SELECT GROUP_CONCAT(NO_SP2D ORDER BY NO_SP2D) FROM integra_trans.SP2D'), '0001/SP2D/2024,0002/SP2D/2024');
-    } finally {
-        await browser.close();
-    }
-});
+test('GetData of simantra goes through Get_simantra and inserts with C_Web_TransMySql', () => withPage(async page => {
+    await openMenu(page, 'SP2D dari Simantra');
+    await page.fill('#params input[name="TAHUN"]', '2024');
+    const rows = await previewAndInsert(page, '#DT_Table');
+    assert.strictEqual(rows.length, 2);
+    assert.strictEqual(sql('SELECT GROUP_CONCAT(NO_SP2D ORDER BY NO_SP2D) FROM integra_trans.SP2D'), '0001/SP2D/2024,0002/SP2D/2024');
+}));
 
-test('GetData with beforeget hides the parameter that its procedure fills', async () => {
-    const { browser, page } = await browse();
-    try {
-        await openMenu(page, 'Pendapatan dari Bapenda');
-        await page.waitForSelector('#params input[name="TAHUN"][value="2024"]', { state: 'attached' });
-        assert.ok(await page.isHidden('#params input[name="TAHUN"]'));
-        const rows = await previewAndInsert(page, '#DT_Table');
-        assert.deepStrictEqual(rows.map(r => r.split('\t').slice(0, 2).join(' ')), ['2024 4.1.2']);
-        assert.strictEqual(sql('SELECT URAIAN FROM integra_trans.PENDAPATAN'), 'Retribusi Pasar');
-    } finally {
-        await browser.close();
-    }
-});
+test('GetData with beforeget hides the parameter that its procedure fills', () => withPage(async page => {
+    await openMenu(page, 'Pendapatan dari Bapenda');
+    await page.waitForSelector('#params input[name="TAHUN"][value="2024"]', { state: 'attached' });
+    assert.ok(await page.isHidden('#params input[name="TAHUN"]'));
+    const rows = await previewAndInsert(page, '#DT_Table');
+    assert.deepStrictEqual(rows.map(r => r.split('\t').slice(0, 2).join(' ')), ['2024 4.1.2']);
+    assert.strictEqual(sql('SELECT URAIAN FROM integra_trans.PENDAPATAN'), 'Retribusi Pasar');
+}));
 
-test('a wrong vendor password shows the error and inserts nothing', async () => {
-    const { browser, page } = await browse();
+test('a wrong vendor password shows the error and inserts nothing', () => withPage(async page => {
     sql("UPDATE integra49.MENU SET auth = 'basic~vendor~salah' WHERE TBTrans = 'PEGAWAI'");
     try {
         const before = sql('SELECT COUNT(*) FROM integra_trans.PEGAWAI');
@@ -69,56 +53,45 @@ test('a wrong vendor password shows the error and inserts nothing', async () => 
         assert.strictEqual(sql('SELECT COUNT(*) FROM integra_trans.PEGAWAI'), before);
     } finally {
         sql("UPDATE integra49.MENU SET auth = 'basic~vendor~rahasia' WHERE TBTrans = 'PEGAWAI'");
-        await browser.close();
     }
-});
+}));
 
-test('GetData with a before-insert procedure: each tab holds its rows, insert moves only the new ones', async () => {
-    const { browser, page } = await browse();
-    try {
-        await openMenu(page, 'Barang dari Aset');
-        await page.click('#btn_preview');
-        await page.waitForSelector('#box_preview:not(.hidden)');
-        const tabs = {};
-        for (const n of [2, 3, 4, 1]) {
-            await page.click('#tab-section-bar-' + n);
-            tabs[n] = await page.$$eval(`#section-bar-${n} table.dataTable tbody tr`, trs => trs.map(tr => tr.innerText.split('\t')[0]));
-        }
-        assert.deepStrictEqual(tabs, { 1: ['B001', 'B004'], 2: ['B002'], 3: ['B003'], 4: ['B001', 'B002', 'B003', 'B004'] });
-        await page.click('#btn_simpandatabaru');
-        await page.waitForSelector('.swal2-title');
-        assert.strictEqual(await page.textContent('.swal2-title'), 'Berhasil!');
-        assert.strictEqual(sql('SELECT GROUP_CONCAT(KODE_BARANG ORDER BY KODE_BARANG) FROM integra_trans.BARANG WHERE KODE_BARANG < \'B005\''), 'B001,B002,B003,B004');
-    } finally {
-        await browser.close();
+test('GetData with a before-insert procedure: each tab holds its rows, insert moves only the new ones', () => withPage(async page => {
+    await openMenu(page, 'Barang dari Aset');
+    await page.click('#btn_preview');
+    await page.waitForSelector('#box_preview:not(.hidden)');
+    const tabs = {};
+    for (const n of [2, 3, 4, 1]) {
+        await page.click('#tab-section-bar-' + n);
+        tabs[n] = await page.$$eval(`#section-bar-${n} table.dataTable tbody tr`, trs => trs.map(tr => tr.innerText.split('\t')[0]));
     }
-});
+    assert.deepStrictEqual(tabs, { 1: ['B001', 'B004'], 2: ['B002'], 3: ['B003'], 4: ['B001', 'B002', 'B003', 'B004'] });
+    await page.click('#btn_simpandatabaru');
+    await page.waitForSelector('.swal2-title');
+    assert.strictEqual(await page.textContent('.swal2-title'), 'Berhasil!');
+    assert.strictEqual(sql('SELECT GROUP_CONCAT(KODE_BARANG ORDER BY KODE_BARANG) FROM integra_trans.BARANG WHERE KODE_BARANG < \'B005\''), 'B001,B002,B003,B004');
+}));
 
-test('GetData from IntegraMaster with nested rows: details, insert of parents and children, nothing matching', async () => {
-    const { browser, page } = await browse();
-    try {
-        await openMenu(page, 'SP2D dan Potongan dari IntegraMaster');
-        await page.fill('#params input[name="TAHUN"]', '2024');
-        await page.click('#btn_preview');
-        await page.waitForSelector('#box_preview:not(.hidden) #DT_Table tbody tr');
-        await page.waitForTimeout(500);
-        await page.click('#DT_Table tbody tr:first-child .btn-details');
-        const children = await page.$$eval('.trdetil tbody tr', trs => trs.map(tr => tr.innerText.split('\t')[0]));
-        assert.deepStrictEqual(children, ['IWP', 'PPH21']);
-        await page.click('#btn_simpandatabaru');
-        await page.waitForSelector('.swal2-title');
-        assert.strictEqual(await page.textContent('.swal2-title'), 'Berhasil!');
-        assert.strictEqual(sql('SELECT GROUP_CONCAT(NO_SP2D ORDER BY NO_SP2D) FROM integra_trans.SP2D_INDUK'), '0101/SP2D/2024,0102/SP2D/2024');
-        assert.strictEqual(sql("SELECT GROUP_CONCAT(CONCAT(NO_SP2D, ' ', KODE_POT) ORDER BY KODE_POT) FROM integra_trans.POTONGAN"),
-            '0101/SP2D/2024 IWP,0101/SP2D/2024 PPH21');
+test('GetData from IntegraMaster with nested rows: details, insert of parents and children, nothing matching', () => withPage(async page => {
+    await openMenu(page, 'SP2D dan Potongan dari IntegraMaster');
+    await page.fill('#params input[name="TAHUN"]', '2024');
+    await page.click('#btn_preview');
+    await page.waitForSelector('#box_preview:not(.hidden) #DT_Table tbody tr');
+    await page.waitForTimeout(500);
+    await page.click('#DT_Table tbody tr:first-child .btn-details');
+    const children = await page.$$eval('.trdetil tbody tr', trs => trs.map(tr => tr.innerText.split('\t')[0]));
+    assert.deepStrictEqual(children, ['IWP', 'PPH21']);
+    await page.click('#btn_simpandatabaru');
+    await page.waitForSelector('.swal2-title');
+    assert.strictEqual(await page.textContent('.swal2-title'), 'Berhasil!');
+    assert.strictEqual(sql('SELECT GROUP_CONCAT(NO_SP2D ORDER BY NO_SP2D) FROM integra_trans.SP2D_INDUK'), '0101/SP2D/2024,0102/SP2D/2024');
+    assert.strictEqual(sql("SELECT GROUP_CONCAT(CONCAT(NO_SP2D, ' ', KODE_POT) ORDER BY KODE_POT) FROM integra_trans.POTONGAN"),
+        '0101/SP2D/2024 IWP,0101/SP2D/2024 PPH21');
 
-        await page.click('.swal2-confirm');
-        await page.waitForSelector('#dynamic #params input[name="TAHUN"]');
-        await page.fill('#params input[name="TAHUN"]', '1999');
-        await page.click('#btn_preview');
-        await page.waitForSelector('.swal2-title');
-        assert.strictEqual(await page.textContent('.swal2-title'), 'Tidak Ada Data...');
-    } finally {
-        await browser.close();
-    }
-});
+    await page.click('.swal2-confirm');
+    await page.waitForSelector('#dynamic #params input[name="TAHUN"]');
+    await page.fill('#params input[name="TAHUN"]', '1999');
+    await page.click('#btn_preview');
+    await page.waitForSelector('.swal2-title');
+    assert.strictEqual(await page.textContent('.swal2-title'), 'Tidak Ada Data...');
+}));

@@ -7,7 +7,8 @@ const agent = 'http://127.0.0.1:' + (process.env.AGENT_PORT || 8080);
 const stubs = 'http://127.0.0.1:' + (process.env.STUBS_PORT || 9100);
 const runDir = process.env.RUN_DIR || path.join(__dirname, '..', '.run');
 
-async function browse() {
+// runs fn with a page of a new headless Chromium, closed afterwards
+async function withPage(fn) {
     const browser = await chromium.launch({
         executablePath: '/usr/bin/chromium',
         args: ['--no-sandbox', '--disable-gpu', '--disable-quic', '--no-first-run', '--disable-background-networking',
@@ -15,7 +16,11 @@ async function browse() {
     });
     const page = await browser.newPage({ acceptDownloads: true });
     page.on('pageerror', e => console.log('pageerror:', e.message));
-    return { browser, page };
+    try {
+        await fn(page);
+    } finally {
+        await browser.close();
+    }
 }
 
 // opens the shell and the menu entry with this title, signed in through the SSO stand-in
@@ -34,4 +39,4 @@ async function post(address, form) {
     return res.text();
 }
 
-module.exports = { agent, stubs, browse, openMenu, sql, post };
+module.exports = { agent, stubs, withPage, openMenu, sql, post };

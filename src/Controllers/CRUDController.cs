@@ -34,7 +34,7 @@ namespace KendoUI_Project1.Controllers
 
         private ActionResult Trans(string quote, string data, string TB, string TBTrans, string Con, string field, string dataurl, string ket, string del, string upd, string drop, string key, string afterins)
         {
-            try
+            return Write(() =>
             {
                 var rows = Rows(data);
                 using (var conn = Db.Open(Con))
@@ -46,19 +46,14 @@ namespace KendoUI_Project1.Controllers
                     History(quote, TB, dataurl, ket, rows.Count, data);
                     AfterIns(conn, afterins);
                 }
-                return Content("OK");
-            }
-            catch (Exception ex)
-            {
-                return Content(ex.Message);
-            }
+            });
         }
 
         ////induk ke TBTrans, tiap list anak ke tabel bernama key-nya, anak membawa kolom key induknya
         [HttpPost]
         public ActionResult C_Web_TransNested(string data, string TB, string TBTrans, string Con, string field, string dataurl, string ket, string del, string upd, string drop, string key, string afterins)
         {
-            try
+            return Write(() =>
             {
                 var rows = Rows(data);
                 var childs = rows.SelectMany(r => r.Where(v => v.Value is object[]).Select(v => v.Key)).Distinct().ToList();
@@ -75,37 +70,27 @@ namespace KendoUI_Project1.Controllers
                     History(SqlServer, TB, dataurl, ket, rows.Count, data);
                     AfterIns(conn, afterins);
                 }
-                return Content("OK");
-            }
-            catch (Exception ex)
-            {
-                return Content(ex.Message);
-            }
+            });
         }
 
         ////baris sudah masuk lewat before insert: jalankan afterins, lalu histori
         [HttpPost]
         public ActionResult C_Web_JustAfterins(string TB, string TBTrans, string Con, string dataurl, string ket, string afterins)
         {
-            try
+            return Write(() =>
             {
                 using (var conn = Db.Open(Con))
                 {
                     History(SqlServer, TB, dataurl, ket, AfterIns(conn, afterins), null);
                 }
-                return Content("OK");
-            }
-            catch (Exception ex)
-            {
-                return Content(ex.Message);
-            }
+            });
         }
 
         ////before insert (getdata_url_BI): histori, lalu SP_Beforeins dengan teks JSON baris; menjawab baris dengan STATUS_INS
         [HttpPost]
         public ActionResult C_Web_Beforeins(string data, string TB, string Con, string dataurl, string ket, string beforeins)
         {
-            try
+            return Read(() =>
             {
                 var rows = Rows(data);
                 History(SqlServer, TB, dataurl, ket, rows.Count, data);
@@ -113,17 +98,13 @@ namespace KendoUI_Project1.Controllers
                 {
                     return JsonText(Db.Rows(Db.Command(conn, beforeins, new Dictionary<string, object> { { "@data", data } }, CommandType.StoredProcedure)), "application/json");
                 }
-            }
-            catch (Exception ex)
-            {
-                return Error(ex);
-            }
+            });
         }
 
         ////baris prosedur untuk parameter halaman (query string selain sp, con, t)
         public ActionResult GetSP(string sp, string con)
         {
-            try
+            return Read(() =>
             {
                 var parameters = Request.QueryString.AllKeys.Where(k => k != null && k != "sp" && k != "con" && k != "t")
                     .ToDictionary(k => "@" + k, k => (object)Request.QueryString[k]);
@@ -131,17 +112,13 @@ namespace KendoUI_Project1.Controllers
                 {
                     return JsonText(Db.Rows(Db.Command(conn, sp, parameters, CommandType.StoredProcedure)), "application/json");
                 }
-            }
-            catch (Exception ex)
-            {
-                return Error(ex);
-            }
+            });
         }
 
         ////parameter prosedur sebagai teks JSON [{"NAMA","TYPE"}]
         public ActionResult GetSPPar(string sp, string con)
         {
-            try
+            return Read(() =>
             {
                 using (var conn = Db.Open(con))
                 {
@@ -150,33 +127,25 @@ namespace KendoUI_Project1.Controllers
                         new Dictionary<string, object> { { "@sp", sp } });
                     return JsonText(Db.Rows(cmd), "text/plain");
                 }
-            }
-            catch (Exception ex)
-            {
-                return Error(ex);
-            }
+            });
         }
 
         ////prefix XML SIRUP sebagai teks JSON [{"kodeSatker","kodePemda","namaPemda","tahunAnggaran"}]
         public ActionResult getSirupXmlPrefix()
         {
-            try
+            return Read(() =>
             {
                 using (var conn = Db.Open(null))
                 {
                     return JsonText(Db.Rows(Db.Command(conn, "SELECT kodeSatker, kodePemda, namaPemda, tahunAnggaran FROM SIRUP_PREFIX")), "text/plain");
                 }
-            }
-            catch (Exception ex)
-            {
-                return Error(ex);
-            }
+            });
         }
 
         ////ambil data vendor di server: query url-nya diganti parameter halaman
         public ActionResult Get_simantra(string url)
         {
-            try
+            return Read(() =>
             {
                 var query = HttpUtility.ParseQueryString("");
                 foreach (var k in Request.QueryString.AllKeys.Where(k => k != null && k != "url"))
@@ -187,11 +156,7 @@ namespace KendoUI_Project1.Controllers
                 {
                     return Content(client.DownloadString(url.Split('?')[0] + "?" + query), "application/json");
                 }
-            }
-            catch (Exception ex)
-            {
-                return Error(ex);
-            }
+            });
         }
 
         private static List<Dictionary<string, object>> Rows(string data)
@@ -258,16 +223,37 @@ namespace KendoUI_Project1.Controllers
             return string.IsNullOrEmpty(afterins) ? 0 : Db.Command(conn, afterins, null, CommandType.StoredProcedure).ExecuteNonQuery();
         }
 
+        private ActionResult Write(Action work)
+        {
+            try
+            {
+                work();
+                return Content("OK");
+            }
+            catch (Exception ex)
+            {
+                return Content(ex.Message);
+            }
+        }
+
         private ActionResult JsonText(object value, string type)
         {
             return Content(Json.Serialize(value), type, Encoding.UTF8);
         }
 
-        private ActionResult Error(Exception ex)
+        ////baca: pesan error dengan status 500, supaya halaman menampilkannya
+        private ActionResult Read(Func<ActionResult> work)
         {
-            Response.StatusCode = 500;
-            Response.TrySkipIisCustomErrors = true;
-            return Content(ex.Message, "text/plain");
+            try
+            {
+                return work();
+            }
+            catch (Exception ex)
+            {
+                Response.StatusCode = 500;
+                Response.TrySkipIisCustomErrors = true;
+                return Content(ex.Message, "text/plain");
+            }
         }
     }
 }
