@@ -12,7 +12,6 @@ namespace ASP
         protected void Application_Start()
         {
             ViewEngines.Engines.Insert(0, new CompiledViewEngine());
-            RouteTable.Routes.IgnoreRoute("{resource}.axd/{*pathInfo}");
             ////alamat yang di push menu (GetData?p=...) membuka shell, app.js memuat halamannya
             RouteTable.Routes.MapRoute("Shell", "{page}", new { controller = "Page", action = "Index" }, new { page = "GetData|PostData" });
             RouteTable.Routes.MapRoute("Default", "{controller}/{action}", new { controller = "Page", action = "Index" });

@@ -76,7 +76,6 @@ const server = http.createServer((req, res) => {
     const query = Object.fromEntries(url.searchParams);
     const path = url.pathname.split('/').filter(Boolean);
     res.setHeader('Access-Control-Allow-Origin', req.headers.origin || '*');
-    res.setHeader('Access-Control-Allow-Credentials', 'true');
     if (req.method === 'OPTIONS') {
         res.setHeader('Access-Control-Allow-Methods', 'GET, POST, OPTIONS');
         res.setHeader('Access-Control-Allow-Headers', req.headers['access-control-request-headers'] || '');
