@@ -75,7 +75,7 @@ namespace KendoUI_Project1.Controllers
 
         ////baris sudah masuk lewat before insert: jalankan afterins, lalu histori
         [HttpPost]
-        public ActionResult C_Web_JustAfterins(string TB, string TBTrans, string Con, string dataurl, string ket, string afterins)
+        public ActionResult C_Web_JustAfterins(string TB, string Con, string dataurl, string ket, string afterins)
         {
             return Write(() =>
             {
