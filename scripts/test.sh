@@ -4,7 +4,6 @@ set -uo pipefail
 source "$(dirname "$0")/settings.sh"
 export RUN_DIR="$ROOT/.run/test" AGENT_PORT STUBS_PORT
 cd "$ROOT"
-[ -d node_modules ] || npm install --no-audit --no-fund >/dev/null
 bash scripts/stop.sh
 RUN_DIR="$ROOT/.run" bash scripts/stop.sh
 rm -rf "$RUN_DIR"

@@ -24,15 +24,10 @@ function readBody(req) {
     });
 }
 
-// IntegraMaster receives rows: stored under TB (del/drop replace); with dest, passed on to that agent
+// IntegraMaster receives rows (an error is answered as its message by the caller): stored under TB (del/drop replace); with dest, passed on to that agent
 async function receive(req, res) {
     const form = await readBody(req);
-    let rows;
-    try {
-        rows = JSON.parse(form.data);
-    } catch (e) {
-        return send(res, 200, 'Data bukan JSON: ' + e.message, 'text/plain');
-    }
+    const rows = JSON.parse(form.data);
     received[form.TB] = (form.del === '1' || form.drop === '1' || !received[form.TB]) ? [] : received[form.TB];
     received[form.TB].push(...rows);
     if (!form.dest) {

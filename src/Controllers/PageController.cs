@@ -36,9 +36,11 @@ namespace KendoUI_Project1.Controllers
         ////baris MENU dari link (p, dan con bila dua baris berbagi p) -> Session, lalu view-nya
         private ActionResult Open(string page, string p, string con)
         {
-            var row = Menu().FirstOrDefault(m => (string)m["PAGE"] == page
-                && HttpUtility.ParseQueryString((string)m["QUERY"])["p"] == p
-                && HttpUtility.ParseQueryString((string)m["QUERY"])["con"] == con);
+            var row = Menu().FirstOrDefault(m =>
+            {
+                var link = HttpUtility.ParseQueryString((string)m["QUERY"]);
+                return (string)m["PAGE"] == page && link["p"] == p && link["con"] == con;
+            });
             if (row == null)
             {
                 return HttpNotFound("Menu " + page + "?p=" + p + " tidak ada");
