@@ -50,9 +50,22 @@ test('PostData with dest also lands the rows in that agent table; con=ConPADCRB 
     assert.strictEqual(sql('SELECT COUNT(*) FROM integra_dest.PENERIMAAN_KAS'), '5');
     assert.strictEqual((await sent('PENERIMAAN_KAS', 'KODE_SKPD=1.03')).length, 5);
 
+    const errors = [];
+    page.on('pageerror', e => errors.push(e.message));
     await openMenu(page, 'Penerimaan PAD Terkirim');
     assert.strictEqual((await page.textContent('#btn_preview')).trim(), 'Lihat Data yang sudah terkirim');
-    assert.strictEqual(await page.$$eval('#btn_simpandatabaru', b => b.length), 0);
+    for (const [skpd, tgl, rows] of [['1.03', '2024-02-04', ['BKT-91', 'BKT-92', 'BKT-93']], ['1.02', '2024-01-01', ['BKT-1200', 'BKT-1500', 'BKT-1800', 'BKT-2100', 'BKT-2400', 'BKT-2700', 'BKT-300', 'BKT-3000', 'BKT-600', 'BKT-900']]]) {
+        await page.fill('#params input[name="KODE_SKPD"]', skpd);
+        await page.fill('#params input[name="TGL"]', '');
+        await page.type('#params input[name="TGL"]', tgl);
+        await page.click('#btn_preview');
+        await page.waitForSelector('#btn_preview:enabled');
+        const shown = await page.$$eval('#DT_Table tbody tr', trs => trs.map(tr => tr.innerText.split('\t').slice(0, 2)));
+        assert.deepStrictEqual(shown, rows.map(r => [r, skpd]));
+        assert.ok(await page.isHidden('#prog_message'));
+    }
+    assert.deepStrictEqual(errors, []);
+    assert.strictEqual(await page.$$eval('#btn_simpandatabaru, #btn_simpandatasirup', b => b.length), 0);
 }));
 
 test('PostData sirup downloads Integra2Sirup.xml: the prefix, and one kodeRekenings per detail row under its kegiatan', () => withPage(async page => {

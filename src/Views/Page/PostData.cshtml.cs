@@ -792,7 +792,7 @@ WriteLiteral("\".replace(\",\", \"&\") + \"&t=\" + $.cookie('t')\r\n" +
 "        getpar();\r\n\r\n" +
 "        if (getParByName('con') == \"ConPADCRB\") {\r\n" +
 "            $('#btn_preview span').html('<span><i class=\"fa fa-eye\"></i> Lihat Data yang sudah terkirim</span>');\r\n" +
-"            $('.btn_simpandatabaru_post').remove();\r\n" +
+"            $('.btn_simpandatabaru_post').empty();\r\n" +
 "        }\r\n" +
 "        //KONDISI SIRUP V2 saat pilih jdata\r\n" +
 "        if (\"");
