@@ -73,23 +73,31 @@ test('GetData with a before-insert procedure: each tab holds its rows, insert mo
 }));
 
 test('GetData from IntegraMaster with nested rows: details, insert of parents and children, nothing matching', () => withPage(async page => {
+    const errors = [];
+    page.on('pageerror', e => errors.push(e.message));
     await openMenu(page, 'SP2D dan Potongan dari IntegraMaster');
-    await page.fill('#params input[name="TAHUN"]', '2024');
-    await page.click('#btn_preview');
-    await page.waitForSelector('#box_preview:not(.hidden) #DT_Table tbody tr');
-    await page.waitForTimeout(500);
-    await page.click('#DT_Table tbody tr:first-child .btn-details');
-    const children = await page.$$eval('.trdetil tbody tr', trs => trs.map(tr => tr.innerText.split('\t')[0]));
-    assert.deepStrictEqual(children, ['IWP', 'PPH21']);
-    await page.click('#btn_simpandatabaru');
-    await page.waitForSelector('.swal2-title');
-    assert.strictEqual(await page.textContent('.swal2-title'), 'Berhasil!');
-    assert.strictEqual(sql('SELECT GROUP_CONCAT(NO_SP2D ORDER BY NO_SP2D) FROM integra_trans.SP2D_INDUK'), '0101/SP2D/2024,0102/SP2D/2024');
-    assert.strictEqual(sql("SELECT GROUP_CONCAT(CONCAT(NO_SP2D, ' ', KODE_POT) ORDER BY KODE_POT) FROM integra_trans.POTONGAN"),
-        '0101/SP2D/2024 IWP,0101/SP2D/2024 PPH21');
+    // 2024 has a parent with an empty child list ("[]"), 2025 has none, and a parent with one child
+    for (const [tahun, parent, children, parents, potongan] of [
+        ['2024', '0101/SP2D/2024', ['IWP', 'PPH21'], '0101/SP2D/2024,0102/SP2D/2024', '0101/SP2D/2024 IWP,0101/SP2D/2024 PPH21'],
+        ['2025', '0200/SP2D/2025', ['PPH22'], '0200/SP2D/2025,0201/SP2D/2025', '0200/SP2D/2025 PPH22,0201/SP2D/2025 IWP,0201/SP2D/2025 PPH23']]) {
+        await page.fill('#params input[name="TAHUN"]', tahun);
+        await page.click('#btn_preview');
+        await page.waitForSelector('#box_preview:not(.hidden) #DT_Table tbody tr');
+        await page.waitForTimeout(500);
+        assert.deepStrictEqual(await page.$$eval('#DT_Table tbody tr', trs => trs.map(tr => tr.innerText.match(/\d{4}\/SP2D\/\d{4}/)[0]).sort()), parents.split(','));
+        await page.click(`#DT_Table tbody tr:has-text("${parent}") .btn-details`);
+        const shown = await page.$$eval('.trdetil tbody tr', trs => trs.map(tr => tr.innerText.split('\t')[0]));
+        assert.deepStrictEqual(shown, children);
+        await page.click('#btn_simpandatabaru');
+        await page.waitForSelector('.swal2-title');
+        assert.strictEqual(await page.textContent('.swal2-title'), 'Berhasil!');
+        assert.strictEqual(sql(`SELECT GROUP_CONCAT(NO_SP2D ORDER BY NO_SP2D) FROM integra_trans.SP2D_INDUK WHERE TAHUN = '${tahun}'`), parents);
+        assert.strictEqual(sql(`SELECT GROUP_CONCAT(CONCAT(NO_SP2D, ' ', KODE_POT) ORDER BY NO_SP2D, KODE_POT) FROM integra_trans.POTONGAN WHERE NO_SP2D LIKE '%/${tahun}'`), potongan);
+        await page.click('.swal2-confirm');
+        await page.waitForSelector('#dynamic #params input[name="TAHUN"]');
+    }
+    assert.deepStrictEqual(errors, []);
 
-    await page.click('.swal2-confirm');
-    await page.waitForSelector('#dynamic #params input[name="TAHUN"]');
     await page.fill('#params input[name="TAHUN"]', '1999');
     await page.click('#btn_preview');
     await page.waitForSelector('.swal2-title');

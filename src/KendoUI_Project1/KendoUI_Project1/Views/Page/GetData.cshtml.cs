@@ -1281,8 +1281,10 @@ WriteLiteral(@"' === ""1"")////option nested
                                             }
                                         });
                                     });
-                                    var objIndex = bracketok.findIndex((obj => obj[keyobject] == ""[]""));
-                                    bracketok[objIndex][keyobject] = [];
+                                    if (keyobject != """") {
+                                        var objIndex = bracketok.findIndex((obj => obj[keyobject] == ""[]""));
+                                        bracketok[objIndex][keyobject] = [];
+                                    }
                                     datafromweb = bracketok;
                                     gen_DT('#DT_Table', bracketok);
                                 }
@@ -1606,7 +1608,7 @@ WriteLiteral(@""" === ""1"") {
                     $.each(newjson, function (keys, values) {
                         $.each(values, function (key, value) {
                             if ((typeof value == 'object') && value !== null) {
-                                if (value.length == undefined || value.length == 1) {
+                                if (value.length == undefined) {
                                     value[""GENID""] = values.GENID;
                                     childjson.push(value);
                                     keysnested.push(key);
