@@ -91,8 +91,8 @@ test('GetData from IntegraMaster with nested rows: details, insert of parents an
         await page.click('#btn_simpandatabaru');
         await page.waitForSelector('.swal2-title');
         assert.strictEqual(await page.textContent('.swal2-title'), 'Berhasil!');
-        assert.strictEqual(sql(`SELECT GROUP_CONCAT(NO_SP2D ORDER BY NO_SP2D) FROM integra_trans.SP2D_INDUK WHERE TAHUN = '${tahun}'`), parents);
-        assert.strictEqual(sql(`SELECT GROUP_CONCAT(CONCAT(NO_SP2D, ' ', KODE_POT) ORDER BY NO_SP2D, KODE_POT) FROM integra_trans.POTONGAN WHERE NO_SP2D LIKE '%/${tahun}'`), potongan);
+        assert.strictEqual(sql('SELECT GROUP_CONCAT(NO_SP2D ORDER BY NO_SP2D) FROM integra_trans.SP2D_INDUK'), parents);
+        assert.strictEqual(sql("SELECT GROUP_CONCAT(CONCAT(NO_SP2D, ' ', KODE_POT) ORDER BY NO_SP2D, KODE_POT) FROM integra_trans.POTONGAN"), potongan);
         await page.click('.swal2-confirm');
         await page.waitForSelector('#dynamic #params input[name="TAHUN"]');
     }
