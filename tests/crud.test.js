@@ -19,6 +19,14 @@ test('C_Web_Trans: drop re-creates the table, del empties it, upd with key updat
     assert.strictEqual(uji(), 'ASatu,BBaru,CTiga');
     assert.strictEqual(sql("SELECT COUNT(*) FROM integra49.LOG_GETDATA WHERE DATAURL = 'uji'"), String(before + 4));
     assert.strictEqual(sql("SELECT DATA FROM integra49.LOG_GETDATA WHERE DATAURL = 'uji' ORDER BY ID DESC LIMIT 1"), changed);
+    // del=1 and an insert that fails: the table keeps its rows
+    const extra = JSON.stringify([{ KODE: 'D', NAMA: 'Empat', TAMBAHAN: 'x' }]);
+    assert.match(await post('/CRUD/C_Web_Trans', form({ data: extra, field: '[KODE], [NAMA], [TAMBAHAN], ', del: '1' })), /TAMBAHAN/);
+    assert.strictEqual(uji(), 'ASatu,BBaru,CTiga');
+    // a closing bracket inside a column name stays part of the name
+    const bracket = JSON.stringify([{ KODE: 'A', 'NAMA]LAMA': 'Satu' }]);
+    assert.strictEqual(await post('/CRUD/C_Web_Trans', form({ data: bracket, TBTrans: 'UJI_KURUNG', field: '[KODE], [NAMA]LAMA], ', drop: '1' })), 'OK');
+    assert.strictEqual(sql('SELECT CONCAT(KODE, [NAMA]]LAMA]) FROM integra_trans.UJI_KURUNG'), 'ASatu');
 });
 
 test('C_Web_TransMySql writes in MySQL dialect; with no TBTrans only the history row is written', async () => {
@@ -35,17 +43,18 @@ test('an error is answered as its text and writes no history row', async () => {
     assert.strictEqual(sql("SELECT COUNT(*) FROM integra49.LOG_GETDATA WHERE DATAURL = 'gagal'"), '0');
 });
 
-test('C_Web_TransNested: children of array lists carry the parent key; an unconverted "[]" adds none', async () => {
+test('C_Web_TransNested: children of array lists carry the parent key; an unconverted "[]" or no list adds none', async () => {
     const nested = [
         { NO: 'P1', NILAI: 1, ANAK: [{ KODE: 'x' }, { KODE: 'y' }] },
         { NO: 'P2', NILAI: 2, ANAK: [] },
-        { NO: 'P3', NILAI: 3, ANAK: '[]' }
+        { NO: 'P3', NILAI: 3, ANAK: '[]' },
+        { NO: 'P4', NILAI: 4 }
     ];
     const answer = await post('/CRUD/C_Web_TransNested', {
         data: JSON.stringify(nested), TB: 'LOG_GETDATA', TBTrans: 'INDUK_UJI', Con: 'ConTrans', field: '[NO], [NILAI], [ANAK], ', dataurl: 'uji nested', drop: '1', key: 'NO'
     });
     assert.strictEqual(answer, 'OK');
-    assert.strictEqual(sql('SELECT GROUP_CONCAT(CONCAT(NO, NILAI) ORDER BY NO) FROM integra_trans.INDUK_UJI'), 'P11,P22,P33');
+    assert.strictEqual(sql('SELECT GROUP_CONCAT(CONCAT(NO, NILAI) ORDER BY NO) FROM integra_trans.INDUK_UJI'), 'P11,P22,P33,P44');
     assert.strictEqual(sql('SELECT GROUP_CONCAT(CONCAT(NO, KODE) ORDER BY KODE) FROM integra_trans.ANAK'), 'P1x,P1y');
 });
 

@@ -43,7 +43,7 @@ namespace KendoUI_Project1.Controllers
                     {
                         Save(conn, quote, TBTrans, Columns(field, rows), rows, del, upd, drop, key);
                     }
-                    History(quote, TB, dataurl, ket, rows.Count, data);
+                    History(SqlServer, TB, dataurl, ket, rows.Count, data);
                     AfterIns(conn, afterins);
                 }
             });
@@ -63,7 +63,7 @@ namespace KendoUI_Project1.Controllers
                     Save(conn, SqlServer, TBTrans, Columns(field, rows).Except(childs).ToList(), rows, del, upd, drop, key);
                     foreach (var child in childs)
                     {
-                        var childRows = rows.SelectMany(r => (r[child] as object[] ?? new object[0]).Cast<Dictionary<string, object>>()
+                        var childRows = rows.SelectMany(r => ((r.TryGetValue(child, out var list) ? list : null) as object[] ?? new object[0]).Cast<Dictionary<string, object>>()
                             .Select(c => keys.ToDictionary(k => k, k => r[k]).Concat(c).ToDictionary(x => x.Key, x => x.Value))).ToList();
                         Save(conn, SqlServer, child, childRows.SelectMany(c => c.Keys).Distinct().ToList(), childRows, del, null, drop, null);
                     }
@@ -142,11 +142,16 @@ namespace KendoUI_Project1.Controllers
             });
         }
 
-        ////ambil data vendor di server: query url-nya diganti parameter halaman
+        ////ambil data vendor di server: hanya alamat menu yang dibuka (api/getdata_url di Session), query url-nya diganti parameter halaman
         public ActionResult Get_simantra(string url)
         {
             return Read(() =>
             {
+                string address = (url ?? "").Split('?')[0];
+                if (!new[] { Session["api"], Session["getdata_url"] }.Any(s => Convert.ToString(s).Split('?', '~')[0] == address))
+                {
+                    throw new ArgumentException("Alamat " + address + " bukan alamat data menu ini");
+                }
                 var query = HttpUtility.ParseQueryString("");
                 foreach (var k in Request.QueryString.AllKeys.Where(k => k != null && k != "url"))
                 {
@@ -154,7 +159,7 @@ namespace KendoUI_Project1.Controllers
                 }
                 using (var client = new WebClient { Encoding = Encoding.UTF8 })
                 {
-                    return Content(client.DownloadString(url.Split('?')[0] + "?" + query), "application/json");
+                    return Content(client.DownloadString(address + "?" + query), "application/json");
                 }
             });
         }
@@ -176,32 +181,51 @@ namespace KendoUI_Project1.Controllers
             return (key ?? "").Split(',').Select(k => k.Trim()).Where(k => k != "").ToArray();
         }
 
-        ////drop=1: buat ulang tabel; del=1: kosongkan; upd=1 + key: update yang cocok, insert sisanya; lainnya insert
+        ////drop=1: buat ulang tabel; del=1: kosongkan; upd=1 + key: update yang cocok, insert sisanya; lainnya insert.
+        ////Satu transaksi: bila satu insert gagal, isi tabel kembali seperti semula
         private static void Save(DbConnection conn, string quote, string table, List<string> columns, List<Dictionary<string, object>> rows, string del, string upd, string drop, string key)
         {
-            Func<string, string> q = name => string.Format(quote, name);
-            if (drop == "1")
+            Func<string, string> q = name => Quote(quote, name);
+            using (var tx = conn.BeginTransaction())
             {
-                Db.Command(conn, "DROP TABLE IF EXISTS " + q(table)).ExecuteNonQuery();
-                Db.Command(conn, "CREATE TABLE " + q(table) + " (" + string.Join(", ", columns.Select(c => q(c) + " TEXT")) + ")").ExecuteNonQuery();
-            }
-            else if (del == "1")
-            {
-                Db.Command(conn, "DELETE FROM " + q(table)).ExecuteNonQuery();
-            }
-            var keys = upd == "1" ? Keys(key) : new string[0];
-            string insert = "INSERT INTO " + q(table) + " (" + string.Join(", ", columns.Select(q)) + ") VALUES ("
-                + string.Join(", ", columns.Select((c, i) => "@p" + i)) + ")";
-            string update = "UPDATE " + q(table) + " SET " + string.Join(", ", columns.Select((c, i) => q(c) + " = @p" + i))
-                + " WHERE " + string.Join(" AND ", keys.Select(k => q(k) + " = @p" + columns.IndexOf(k)));
-            foreach (var row in rows)
-            {
-                var values = columns.Select((c, i) => new { c, i }).ToDictionary(x => "@p" + x.i, x => row.ContainsKey(x.c) ? row[x.c] : null);
-                if (keys.Length == 0 || Db.Command(conn, update, values).ExecuteNonQuery() == 0)
+                Func<string, IDictionary<string, object>, DbCommand> command = (sql, parameters) =>
                 {
-                    Db.Command(conn, insert, values).ExecuteNonQuery();
+                    var cmd = Db.Command(conn, sql, parameters);
+                    cmd.Transaction = tx;
+                    return cmd;
+                };
+                if (drop == "1")
+                {
+                    command("DROP TABLE IF EXISTS " + q(table), null).ExecuteNonQuery();
+                    command("CREATE TABLE " + q(table) + " (" + string.Join(", ", columns.Select(c => q(c) + " TEXT")) + ")", null).ExecuteNonQuery();
                 }
+                else if (del == "1")
+                {
+                    command("DELETE FROM " + q(table), null).ExecuteNonQuery();
+                }
+                var keys = upd == "1" ? Keys(key) : new string[0];
+                columns = columns.Union(keys).ToList();
+                string insert = "INSERT INTO " + q(table) + " (" + string.Join(", ", columns.Select(q)) + ") VALUES ("
+                    + string.Join(", ", columns.Select((c, i) => "@p" + i)) + ")";
+                string update = "UPDATE " + q(table) + " SET " + string.Join(", ", columns.Select((c, i) => q(c) + " = @p" + i))
+                    + " WHERE " + string.Join(" AND ", keys.Select(k => q(k) + " = @p" + columns.IndexOf(k)));
+                foreach (var row in rows)
+                {
+                    var values = columns.Select((c, i) => new { c, i }).ToDictionary(x => "@p" + x.i, x => row.ContainsKey(x.c) ? row[x.c] : null);
+                    if (keys.Length == 0 || command(update, values).ExecuteNonQuery() == 0)
+                    {
+                        command(insert, values).ExecuteNonQuery();
+                    }
+                }
+                tx.Commit();
             }
+        }
+
+        ////nama tabel atau kolom dalam tanda kutip dialeknya; tanda tutup di dalam nama digandakan
+        private static string Quote(string quote, string name)
+        {
+            string close = quote.Substring(quote.Length - 1);
+            return string.Format(quote, name.Replace(close, close + close));
         }
 
         ////satu baris histori di TB (database agen)
@@ -213,7 +237,7 @@ namespace KendoUI_Project1.Controllers
             }
             using (var conn = Db.Open(null))
             {
-                Db.Command(conn, "INSERT INTO " + string.Format(quote, TB) + " (TGL, DATAURL, KET, JUMLAH, DATA) VALUES (@tgl, @url, @ket, @jumlah, @data)",
+                Db.Command(conn, "INSERT INTO " + Quote(quote, TB) + " (TGL, DATAURL, KET, JUMLAH, DATA) VALUES (@tgl, @url, @ket, @jumlah, @data)",
                     new Dictionary<string, object> { { "@tgl", DateTime.Now }, { "@url", dataurl }, { "@ket", ket }, { "@jumlah", count }, { "@data", data } }).ExecuteNonQuery();
             }
         }
