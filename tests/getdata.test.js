@@ -15,6 +15,7 @@ async function previewAndInsert(page, table) {
 
 test('GetData from a vendor API: parameters, preview of the value typed, insert with C_Web_Trans', () => withPage(async page => {
     await openMenu(page, 'Pegawai dari BKD');
+    assert.ok(!(await (await page.request.get(agent + '/Page/GetData?p=PEGAWAI&del=1')).text()).includes('rahasia'));
     assert.strictEqual(await page.inputValue('#params input[name="TAHUN"]'), '2024');
     await page.fill('#params input[name="UNIT"]', 'DISDIK');
     const rows = await previewAndInsert(page, '#DT_Table');

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
@@ -142,7 +143,8 @@ namespace KendoUI_Project1.Controllers
             });
         }
 
-        ////ambil data vendor di server: hanya alamat menu yang dibuka (api/getdata_url di Session), query url-nya diganti parameter halaman
+        ////ambil data vendor di server: hanya alamat menu yang dibuka (api/getdata_url di Session), query url-nya diganti parameter halaman,
+        ////dengan Basic authorization dari Session bila ada (user dan password tidak sampai ke browser)
         public ActionResult Get_simantra(string url)
         {
             return Read(() =>
@@ -159,7 +161,23 @@ namespace KendoUI_Project1.Controllers
                 }
                 using (var client = new WebClient { Encoding = Encoding.UTF8 })
                 {
-                    return Content(client.DownloadString(address + "?" + query), "application/json");
+                    var auth = Convert.ToString(Session["auth"]).Split('~');
+                    if (auth.Length > 2)
+                    {
+                        client.Headers[HttpRequestHeader.Authorization] = "Basic " + Convert.ToBase64String(Encoding.GetEncoding("ISO-8859-1").GetBytes(auth[1] + ":" + auth[2]));
+                    }
+                    try
+                    {
+                        return Content(client.DownloadString(address + "?" + query), "application/json");
+                    }
+                    catch (WebException ex) when (ex.Response != null)
+                    {
+                        ////jawaban error vendor diteruskan ke halaman
+                        using (var reader = new StreamReader(ex.Response.GetResponseStream()))
+                        {
+                            throw new WebException(reader.ReadToEnd());
+                        }
+                    }
                 }
             });
         }

@@ -942,11 +942,10 @@ WriteLiteral("\');\r\n\r\n\r\n\r\n\r\n        $(\'#btn_preview\').on(\'click\', 
 "ar sorceurlfix = \"\";\r\n            var form = $(\'#formget\');\r\n            var parameter =" +
 " form.serialize();\r\n            if (api.length > 1) {\r\n                var auth = \"");
 
-Write(Session["auth"]);
+Write(Convert.ToString(Session["auth"]).Split('~')[0]);
 
-WriteLiteral("\";\r\n                if (auth.length > 1) {\r\n                    var authorized = a" +
-"uth.split(\'~\');\r\n                    var headerset={\r\n                        \"author" +
-"ization\": \"Basic \"+ btoa(authorized[1] + \":\" + authorized[2]),\r\n                        \"" +
+WriteLiteral("\";\r\n                if (auth.length > 1) {\r\n                    ////user dan password tinggal di server: data vendor diambil lewat agen\r\n" +
+"                    proxy = \"../CRUD/Get_simantra?url=\";\r\n                    var headerset={\r\n                        \"" +
 "x-requested-with\": \"xhr\",\r\n                        \"cache-control\": \"no-cache\"\r\n            " +
 "        }\r\n                }\r\n                else{\r\n                    var headerse" +
 "t={\r\n                        \"x-requested-with\": \"xhr\"\r\n                    }\r\n              " +
@@ -987,7 +986,7 @@ WriteLiteral(@""";
                         var c = url_datafff.replace(b, """");
                         url_datafff = c;
                         if (parameter != """") {
-                            finalURL = urlfff;
+                            finalURL = proxy + urlfff;
                             $('.sourceurl').html('<small>' + url_datafff + ""?"" + parameter + '</small>');
                             sorceurlfix = url_datafff + ""?"" + parameter;
                         }
