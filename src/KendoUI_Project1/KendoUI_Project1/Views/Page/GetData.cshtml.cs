@@ -817,7 +817,7 @@ WriteLiteral("\".replace(/,/g, \"&\");\r\n                $.ajax({\r\n          
 
 Write(Session["getsppar"]);
 
-WriteLiteral("\".replace(\",\", \"&\")+\"&t=\" + $.cookie(\'t\')\r\n                }).done(function (re" +
+WriteLiteral("\".replace(/,/g, \"&\")+\"&t=\" + $.cookie(\'t\')\r\n                }).done(function (re" +
 "s) {\r\n                    var datas = $.parseJSON(res);\r\n                    var html = \"\"" +
 ";\r\n                    for (var i = 0; i < datas.length; i++) {\r\n                        htm" +
 "l +=\r\n                            \'<div class=\"form-group row\">\\n\\\r\n                         " +
@@ -828,7 +828,8 @@ WriteLiteral("\".replace(\",\", \"&\")+\"&t=\" + $.cookie(\'t\')\r\n            
 "pilih field ini\">\\n\\\r\n                                    <div class=\"help-block with-errors\"></div>" +
 "\\n\\\r\n                             </div>\\n\\\r\n                        </div>\';\r\n               " +
 "     }\r\n                    $(\'#params\').empty().append(html);\r\n                    $(\'#pa" +
-"rams\').removeClass(\'hidden\');\r\n                }).error(function (res) {\r\n                })\r" +
+"rams\').removeClass(\'hidden\');\r\n                }).error(function (res) {\r\n" +
+"                    swal({ title: res.responseText, type: \'error\', confirmButtonColor: \'#3085d6\', confirmButtonText: \'OK\' });\r\n                })\r" +
 "\n            }\r\n        }\r\n\r\n\r\n\r\n        var sso_url = \'");
 
 Write(Session["sso_url"]);
@@ -1388,7 +1389,13 @@ WriteLiteral("\",\r\n                        ket: \"Insert Data & eksekusi Befor
 Write(Session["SP_Beforeins"]);
 
 WriteLiteral("\"\r\n                    },\r\n                success: function (re) {\r\n               " +
-"     forviewx = jQuery.extend(true, [], re);\r\n\r\n                }\r\n            })\r\n\r\n     " +
+"     forviewx = jQuery.extend(true, [], re);\r\n\r\n                },\r\n" +
+"                error: function (re) {\r\n" +
+"                    $(\"#btn_preview\").attr(\"disabled\", false);\r\n" +
+"                    $(\".loading-progress\").progressTimer(\'error\', { errorText: \'ERROR!\', onFinish: function () {\r\n" +
+"                        swal({ title: re.responseText, type: \'error\', confirmButtonColor: \'#3085d6\', confirmButtonText: \'OK\' });\r\n" +
+"                    } });\r\n" +
+"                }\r\n            })\r\n\r\n     " +
 @"      return forviewx;
         }
 
@@ -1429,7 +1436,7 @@ WriteLiteral("\",\r\n                        t: $.cookie(\'t\'),\r\n            
 
 Write(Session["getdata_url"]);
 
-WriteLiteral("\",\r\n                        ket: ket,\r\n                        afterins:\"");
+WriteLiteral("\",\r\n                        ket: $(\'#edit_KET\').val(),\r\n                        afterins:\"");
 
 Write(Session["SP_Afterins"]);
 
@@ -1446,7 +1453,7 @@ WriteLiteral(@"""
                         column += ""[""+ index + ""], "";
                     });
 
-                    column = column.replace(""IDLOG,"", """");
+                    column = column.replace(""[IDLOG], "", """");
                     if (""");
 
 Write(Session["driver"]);
@@ -1572,7 +1579,7 @@ WriteLiteral(@"
             $('#box_preview').addClass('hidden');
         });
 
-        $(""#input:text:visible:first"").focus();
+        $(""input:text:visible:first"").focus();
 
         var unit = ""data"";
 
