@@ -32,9 +32,21 @@ test('PostData: an empty parameter stops the preview; preview, send to IntegraMa
     assert.strictEqual(sql("SELECT JUMLAH FROM integra49.LOG_POSTDATA WHERE DATAURL = 'DARI DB TRANSAKSIONAL' ORDER BY ID DESC LIMIT 1"), '3');
 }));
 
-test('PostData sends 3,000 rows or more in parts, each part reporting its rows', () => withPage(async page => {
+test('PostData sends 3,000 rows or more in parts, each part reporting its rows; a smaller preview after a large one is sent whole', () => withPage(async page => {
     await preview(page, 'Kirim Penerimaan', '1.02');
     assert.ok(await page.isVisible('#queue_info'));
+    // a smaller preview after it is sent whole, with none of the large one's parts
+    await page.fill('#params input[name="KODE_SKPD"]', '1.03');
+    await page.click('#btn_preview');
+    await page.waitForSelector('#DT_Table tbody tr:has-text("1.03")');
+    await page.click('#btn_simpandatabaru');
+    await page.waitForSelector('.swal2-title');
+    assert.strictEqual(await page.textContent('.swal2-title'), 'Berhasil!');
+    assert.strictEqual((await sent('PENERIMAAN', 'KODE_SKPD=1.02')).length, 0);
+    await page.click('.swal2-confirm');
+    await page.fill('#params input[name="KODE_SKPD"]', '1.02');
+    await page.click('#btn_preview');
+    await page.waitForSelector('#DT_Table tbody tr:has-text("1.02")');
     await page.click('#btn_simpandatabaru');
     await page.waitForSelector('#prog_message-queue1:has-text("baris")');
     assert.strictEqual(await page.textContent('#prog_message-queue0'), '3000 baris telah di posting ke server!');

@@ -618,7 +618,15 @@ WriteLiteral("></small>\r\n                                <div");
 
 WriteLiteral(" class=\"loading-progress-queue10\"");
 
-WriteLiteral("></div>\r\n                                \r\n                            </div>\r\n" +
+WriteLiteral("></div>\r\n");
+
+////bagian 11-16 (data sampai 50.000 baris dibagi per 3.000)
+for (int queue = 11; queue <= 16; queue++)
+{
+    WriteLiteral("                                <small id=\"prog_message-queue" + queue + "\"></small>\r\n                                <div class=\"loading-progress-queue" + queue + "\"></div>\r\n");
+}
+
+WriteLiteral("                                \r\n                            </div>\r\n" +
 "\r\n                            <div");
 
 WriteLiteral(" class=\"col-md-12 p-t-10 cekserver\"");
@@ -745,7 +753,7 @@ WriteLiteral("\" == \"sirupv2\") {\r\n" +
             
             #line default
             #line hidden
-WriteLiteral("\".replace(\",\", \"&\") + \"&t=\" + $.cookie('t')\r\n" +
+WriteLiteral("\".replace(/,/g, \"&\") + \"&t=\" + $.cookie('t')\r\n" +
 "            }).success(function (res) {\r\n" +
 "                var data = $.parseJSON(res);\r\n" +
 "                var html = \"\";\r\n" +
@@ -786,6 +794,7 @@ WriteLiteral("\".replace(\",\", \"&\") + \"&t=\" + $.cookie('t')\r\n" +
 "                    $.fn.validator.call($form, $form.data());\r\n" +
 "                });\r\n\r\n\r\n\r\n" +
 "                }).error(function (res) {\r\n" +
+"                    swal({ title: res.responseText, type: 'error', confirmButtonColor: '#3085d6', confirmButtonText: 'OK' });\r\n" +
 "                    })\r\n" +
 "            }\r\n\r\n" +
 "        }\r\n\r\n" +
@@ -931,6 +940,7 @@ WriteLiteral("\" == \"sirupv2\") {\r\n" +
 "                            onFinish: function () {\r\n" +
 "                                var data2 = JSON.stringify(data).replace(/'/g, '').replace(/\\s\\s+/g, ' ');\r\n" +
 "                                //console.log(data.length);\r\n\r\n" +
+"                                data_slice = [];\r\n" +
 "                                if (data.length >= 3000 && data.length <= 50000) {\r\n" +
 "                                    data_slice[0] = data.slice(0, 3000);\r\n" +
 "                                    data_slice[1] = data.slice(3000, 6000);\r\n" +
@@ -1164,7 +1174,7 @@ WriteLiteral("\" == \"SIRUPAPBD\") {\r\n" +
 "                                    xml += tag(\"kegiatans\") + json2xml(value) + tag(\"kegiatans\", 1);\r\n" +
 "                                }\r\n" +
 "                                else {\r\n" +
-"                                    xml += tag(i) + value + tag(i, {closing: 1});\r\n" +
+"                                    xml += tag(i) + escapeHtml(value) + tag(i, {closing: 1});\r\n" +
 "                                }\r\n" +
 "                            }\r\n" +
 "                        }\r\n" +
@@ -1413,6 +1423,15 @@ WriteLiteral("\",\r\n" +
 "                                        $(\"#btn_simpandatabaru\").attr(\"disabled\", false);\r\n" +
 "                                }\r\n" +
 "                            })\r\n" +
+"                        }).error(function (data) {\r\n" +
+"                            $(\"#btn_preview\").attr(\"disabled\", false);\r\n" +
+"                            progress.progressTimer('error', {\r\n" +
+"                                errorText: 'ERROR!',\r\n" +
+"                                onFinish: function () {\r\n" +
+"                                    swal({ title: data.responseText, type: 'error', confirmButtonColor: '#3085d6', confirmButtonText: 'OK' });\r\n" +
+"                                    $('.loading-progress2').addClass('hidden'), $('#prog_message2').addClass('hidden'), $(\"#btn_simpandatabaru\").attr(\"disabled\", false);\r\n" +
+"                                }\r\n" +
+"                            });\r\n" +
 "                        })\r\n" +
 "                    }\r\n" +
 "                    else {\r\n" +
@@ -1442,7 +1461,7 @@ WriteLiteral("\",\r\n" +
 "        $(\".close\").on('click', function () {\r\n" +
 "            $('#box_preview').addClass('hidden');\r\n" +
 "        });\r\n\r\n" +
-"        $(\"#input:text:visible:first\").focus();\r\n\r\n" +
+"        $(\"input:text:visible:first\").focus();\r\n\r\n" +
 "        var unit = \"data\";\r\n\r\n" +
 "        function check_if_nested(obj) {\r\n" +
 "            check_nest = []\r\n" +
