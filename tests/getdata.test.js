@@ -25,9 +25,9 @@ test('GetData from a vendor API: parameters, preview of the value typed, insert 
     assert.strictEqual(sql("SELECT JUMLAH FROM integra49.LOG_GETDATA WHERE DATAURL LIKE '%pegawai%' ORDER BY ID DESC LIMIT 1"), '2');
 }));
 
-test('GetData of simantra goes through Get_simantra, which fetches only its menu\'s address, and inserts with C_Web_TransMySql', () => withPage(async page => {
+test('GetData of simantra goes through Get_simantra, which fetches only a menu\'s address, and inserts with C_Web_TransMySql', () => withPage(async page => {
     await openMenu(page, 'SP2D dari Simantra');
-    assert.strictEqual((await page.request.get(agent + '/CRUD/Get_simantra?url=' + stubs + '/vendor/pendapatan&TAHUN=2023')).status(), 500);
+    assert.strictEqual((await page.request.get(agent + '/CRUD/Get_simantra?url=' + stubs + '/master/par&tb=SP2D_NESTED')).status(), 500);
     await page.fill('#params input[name="TAHUN"]', '2024');
     const rows = await previewAndInsert(page, '#DT_Table');
     assert.strictEqual(rows.length, 2);

@@ -143,16 +143,22 @@ namespace KendoUI_Project1.Controllers
             });
         }
 
-        ////ambil data vendor di server: hanya alamat menu yang dibuka (api/getdata_url di Session), query url-nya diganti parameter halaman,
-        ////dengan Basic authorization dari Session bila ada (user dan password tidak sampai ke browser)
+        ////ambil data vendor di server: hanya alamat api/getdata_url sebuah baris MENU, query url-nya diganti parameter halaman,
+        ////dengan Basic authorization baris itu bila ada (user dan password tidak sampai ke browser)
         public ActionResult Get_simantra(string url)
         {
             return Read(() =>
             {
                 string address = (url ?? "").Split('?')[0];
-                if (!new[] { Session["api"], Session["getdata_url"] }.Any(s => Convert.ToString(s).Split('?', '~')[0] == address))
+                Dictionary<string, object> menu;
+                using (var conn = Db.Open(null))
                 {
-                    throw new ArgumentException("Alamat " + address + " bukan alamat data menu ini");
+                    menu = Db.Rows(Db.Command(conn, "SELECT api, getdata_url, auth FROM MENU"))
+                        .FirstOrDefault(m => new[] { m["api"], m["getdata_url"] }.Any(a => Convert.ToString(a).Split('?', '~')[0] == address));
+                }
+                if (menu == null)
+                {
+                    throw new ArgumentException("Alamat " + address + " bukan alamat data menu");
                 }
                 var query = HttpUtility.ParseQueryString("");
                 foreach (var k in Request.QueryString.AllKeys.Where(k => k != null && k != "url"))
@@ -161,7 +167,7 @@ namespace KendoUI_Project1.Controllers
                 }
                 using (var client = new WebClient { Encoding = Encoding.UTF8 })
                 {
-                    var auth = Convert.ToString(Session["auth"]).Split('~');
+                    var auth = Convert.ToString(menu["auth"]).Split('~');
                     if (auth.Length > 2)
                     {
                         client.Headers[HttpRequestHeader.Authorization] = "Basic " + Convert.ToBase64String(Encoding.GetEncoding("ISO-8859-1").GetBytes(auth[1] + ":" + auth[2]));
