@@ -4,9 +4,14 @@ const { stubs, withPage, openMenu, sql } = require('./helpers');
 
 async function preview(page, title, skpd) {
     await openMenu(page, title);
+    await show(page, skpd);
+}
+
+// previews the rows of this SKPD on the page already open
+async function show(page, skpd) {
     await page.fill('#params input[name="KODE_SKPD"]', skpd);
     await page.click('#btn_preview');
-    await page.waitForSelector('#box_preview:not(.hidden) #DT_Table tbody tr');
+    await page.waitForSelector(`#box_preview:not(.hidden) #DT_Table tbody tr:has-text("${skpd}")`);
 }
 
 const sent = async (table, query) => (await (await fetch(`${stubs}/master/data?tb=${table}&${query}`)).json());
@@ -36,17 +41,13 @@ test('PostData sends 3,000 rows or more in parts, each part reporting its rows; 
     await preview(page, 'Kirim Penerimaan', '1.02');
     assert.ok(await page.isVisible('#queue_info'));
     // a smaller preview after it is sent whole, with none of the large one's parts
-    await page.fill('#params input[name="KODE_SKPD"]', '1.03');
-    await page.click('#btn_preview');
-    await page.waitForSelector('#DT_Table tbody tr:has-text("1.03")');
+    await show(page, '1.03');
     await page.click('#btn_simpandatabaru');
     await page.waitForSelector('.swal2-title');
     assert.strictEqual(await page.textContent('.swal2-title'), 'Berhasil!');
     assert.strictEqual((await sent('PENERIMAAN', 'KODE_SKPD=1.02')).length, 0);
     await page.click('.swal2-confirm');
-    await page.fill('#params input[name="KODE_SKPD"]', '1.02');
-    await page.click('#btn_preview');
-    await page.waitForSelector('#DT_Table tbody tr:has-text("1.02")');
+    await show(page, '1.02');
     await page.click('#btn_simpandatabaru');
     await page.waitForSelector('#prog_message-queue1:has-text("baris")');
     assert.strictEqual(await page.textContent('#prog_message-queue0'), '3000 baris telah di posting ke server!');

@@ -150,12 +150,8 @@ namespace KendoUI_Project1.Controllers
             return Read(() =>
             {
                 string address = (url ?? "").Split('?')[0];
-                Dictionary<string, object> menu;
-                using (var conn = Db.Open(null))
-                {
-                    menu = Db.Rows(Db.Command(conn, "SELECT api, getdata_url, auth FROM MENU"))
-                        .FirstOrDefault(m => new[] { m["api"], m["getdata_url"] }.Any(a => Convert.ToString(a).Split('?', '~')[0] == address));
-                }
+                var menu = PageController.Menu()
+                    .FirstOrDefault(m => new[] { m["api"], m["getdata_url"] }.Any(a => Convert.ToString(a).Split('?', '~')[0] == address));
                 if (menu == null)
                 {
                     throw new ArgumentException("Alamat " + address + " bukan alamat data menu");

@@ -8,7 +8,7 @@ namespace KendoUI_Project1.Controllers
 {
     public class PageController : Controller
     {
-        private static List<Dictionary<string, object>> Menu()
+        internal static List<Dictionary<string, object>> Menu()
         {
             using (var conn = Db.Open(null))
             {
