@@ -6,31 +6,6 @@ namespace ASP
     #line default
     #line hidden
 
-    #line 1 "..\..\Views\Page\Index.cshtml"
-    
-    #line default
-    #line hidden
-
-    #line 7 "..\..\Views\Page\Index.cshtml"
-    
-    #line default
-    #line hidden
-
-    #line 6 "..\..\Views\Page\Index.cshtml"
-    
-    #line default
-    #line hidden
-
-    #line 5 "..\..\Views\Page\Index.cshtml"
-    
-    #line default
-    #line hidden
-
-    #line 4 "..\..\Views\Page\Index.cshtml"
-    
-    #line default
-    #line hidden
-
     using System.Web;
 
     #line 3 "..\..\Views\Page\Index.cshtml"
